@@ -1,0 +1,58 @@
+using System;
+using System.Data.Common;
+
+namespace ALTADOR.ALTADOR2.Configuration
+{
+    public partial class Tubing : AConfiguration
+    {
+        public StringAttribute TubingMatl()
+        {
+            SelectableAttribute attribute = _attributes[AttributeIds.TubingMatl];
+
+            StringAttribute returnAttribute = new StringAttribute(attribute);
+            return returnAttribute;
+        }
+
+        public StringAttribute FittingType()
+        {
+            SelectableAttribute attribute = _attributes[AttributeIds.FittingType];
+
+            StringAttribute returnAttribute = new StringAttribute(attribute);
+            return returnAttribute;
+        }
+
+        public StringAttribute FittingSize()
+        {
+            SelectableAttribute attribute = _attributes[AttributeIds.FittingSize];
+
+            StringAttribute returnAttribute = new StringAttribute(attribute);
+            return returnAttribute;
+        }
+
+        public Tubing(DbProviderFactory factory, String ConnectionString) : base(factory, ConnectionString)
+        {
+            DbCommand command = _command;
+
+            string commandText = "SELECT ALTADOR_ATTRIBUTE_QUERY_L.ATTRIBUTE_ID, ALTADOR_QUERIES.SQL_TEXT FROM ALTADOR_CONFIG_ATTRIBUTE_L INNER JOIN (ALTADOR_QUERIES INNER JOIN (ALTADOR_ATTRIBUTE_QUERY_L INNER JOIN ALTADOR_ATTRIBUTES ON ALTADOR_ATTRIBUTE_QUERY_L.ATTRIBUTE_ID = ALTADOR_ATTRIBUTES.ATTRIBUTE_ID) ON ALTADOR_QUERIES.QUERY_ID = ALTADOR_ATTRIBUTE_QUERY_L.QUERY_ID) ON ALTADOR_CONFIG_ATTRIBUTE_L.ATTRIBUTE_ID = ALTADOR_ATTRIBUTE_QUERY_L.ATTRIBUTE_ID AND ALTADOR_CONFIG_ATTRIBUTE_L.ATTRIBUTE_ID = ALTADOR_ATTRIBUTES.ATTRIBUTE_ID WHERE (((ALTADOR_CONFIG_ATTRIBUTE_L.CONFIGURATOR_ID)=31))";
+            command.CommandText = commandText;
+            DbDataReader reader = command.ExecuteReader();
+
+            CreateAttributes(reader);
+            reader.Close();
+
+            SetNamedParameters();
+
+            // Parameter dependencies are assigned.
+
+            string commandText2 = "SELECT ALTADOR_ATTRIBUTE_DEP_L.ATTRIBUTE_ID, ALTADOR_ATTRIBUTE_DEP_L.DEPENDENCY_ID, ALTADOR_ATTRIBUTES.TEMPERATURE_DEPENDENT FROM ALTADOR_ATTRIBUTE_DEP_L INNER JOIN ALTADOR_ATTRIBUTES ON ALTADOR_ATTRIBUTES.ATTRIBUTE_ID = ALTADOR_ATTRIBUTE_DEP_L.ATTRIBUTE_ID WHERE (((ALTADOR_ATTRIBUTE_DEP_L.CONFIGURATOR_ID)=31))";
+            command.CommandText = commandText2;
+
+            reader = command.ExecuteReader();
+
+            ConnectAttributes(reader);
+            reader.Close();
+
+        }
+
+    }
+}

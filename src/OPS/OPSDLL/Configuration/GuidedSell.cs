@@ -1,0 +1,528 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+
+namespace ALTADOR.ALTADOR2.Configuration
+{
+    /// <summary>
+    /// A Guided Sell Configurator
+    /// </summary>
+    public class GuidedSell : AConfiguration
+    {
+        #region PrivateFields
+
+        // Valve data for selected solution
+        private double _GSMinReqdCv;
+        private double _GSMaxDpBar;
+        private double _MinReqdRating;
+        private bool _isNace;
+        private int _iPipeSizeOp;
+        private Temperature _minTempF = new Temperature();
+        private Temperature _maxTempF = new Temperature();
+        private IDataParameter _ParamMinTempF;
+        private IDataParameter _ParamMaxTempF;
+
+        #endregion
+
+        #region PublicFacingFields
+        private GSPositioner _GSPositioner;
+        // Public API to select positioner options for autoconfig
+        public GSPositioner Positioner
+        {
+            get { return _GSPositioner; }
+            set { _GSPositioner = value; }
+        }
+
+
+        private double _GSMaxCvFactor;
+
+        public Temperature MinTemperature
+        {
+            get { return _minTempF; }
+            set
+            {
+                _minTempF = value;
+                _ParamMinTempF.Value = value;
+            }
+        }
+
+        public Temperature MaxTemperature
+        {
+            get { return _maxTempF; }
+            set
+            {
+                _maxTempF = value;
+                _ParamMaxTempF.Value = value;
+            }
+        }
+
+        public int iPipeSizeOp
+        {
+            get { return _iPipeSizeOp; }
+            set
+            {
+                _iPipeSizeOp = value;
+                _attributes[AttributeIds.IsNACE].SelectedValue = value;
+            }
+        }
+
+        public bool IsNace
+        {
+            get { return _isNace; }
+            set
+            {
+                _isNace = value;
+                _attributes[AttributeIds.IsNACE].SelectedValue = value;
+            }
+        }
+
+        public double MinReqdRating
+        {
+            get { return _MinReqdRating; }
+            set
+            {
+                _MinReqdRating = value;
+                _attributes[AttributeIds.GSMinReqdCv].SelectedValue = value;
+            }
+        }
+
+        public double MaxDpBar
+        {
+            get { return _GSMaxDpBar; }
+            set
+            {
+                _GSMaxDpBar = value;
+                _attributes[AttributeIds.GSMaxDpBar].SelectedValue = value;
+            }
+        }
+
+        public double MaxCvFactor
+        {
+            get { return _GSMaxCvFactor; }
+            set
+            {
+                _GSMaxCvFactor = value;
+                _attributes[AttributeIds.GSMaxCvFactor].SelectedValue = value;
+            }
+        }
+
+        /// <summary>
+        /// The minimum required Cv result from auto sizing at the selected values
+        /// </summary>
+        public double MinReqdCv
+        {
+            get { return _GSMinReqdCv; }
+            set
+            {
+                _GSMinReqdCv = value;
+                _attributes[AttributeIds.GSMinReqdCv].SelectedValue = value;
+            }
+        }
+        #endregion
+
+        #region Constructors
+
+        public GuidedSell(DbProviderFactory factory, string ConnectionString)
+            : base(factory, ConnectionString)
+        {
+            _GSPositioner = new GSPositioner(factory, ConnectionString);
+
+            // Attribute Construction
+            DbCommand command = _connection.CreateCommand();
+            string sql = "SELECT ALTADOR_ATTRIBUTE_QUERY_L.ATTRIBUTE_ID, ALTADOR_QUERIES.SQL_TEXT FROM ALTADOR_CONFIG_ATTRIBUTE_L INNER JOIN (ALTADOR_QUERIES INNER JOIN (ALTADOR_ATTRIBUTE_QUERY_L INNER JOIN ALTADOR_ATTRIBUTES ON ALTADOR_ATTRIBUTE_QUERY_L.ATTRIBUTE_ID = ALTADOR_ATTRIBUTES.ATTRIBUTE_ID) ON ALTADOR_QUERIES.QUERY_ID = ALTADOR_ATTRIBUTE_QUERY_L.QUERY_ID) ON ALTADOR_CONFIG_ATTRIBUTE_L.ATTRIBUTE_ID = ALTADOR_ATTRIBUTE_QUERY_L.ATTRIBUTE_ID AND ALTADOR_CONFIG_ATTRIBUTE_L.ATTRIBUTE_ID = ALTADOR_ATTRIBUTES.ATTRIBUTE_ID WHERE (((ALTADOR_CONFIG_ATTRIBUTE_L.CONFIGURATOR_ID)=28))";
+
+            command.CommandText = sql;
+
+            DbDataReader reader = command.ExecuteReader();
+
+            CreateAttributes(reader);
+
+            reader.Close();
+
+            SetNamedParameters();
+
+            //Additional parameter for autoconfigure call from GS_Solutions query
+            IList<AttributeIds> additionalParamAttrs = new List<AttributeIds>(new AttributeIds[] {
+                AttributeIds.GSMinReqdCv});
+
+            AddAdditionalDependents(_attributes[AttributeIds.GS_Solutions], additionalParamAttrs);
+
+
+            // Attribute Dependency List
+            sql = "SELECT ALTADOR_ATTRIBUTE_DEP_L.ATTRIBUTE_ID, ALTADOR_ATTRIBUTE_DEP_L.DEPENDENCY_ID, ALTADOR_ATTRIBUTES.TEMPERATURE_DEPENDENT FROM ALTADOR_ATTRIBUTE_DEP_L INNER JOIN ALTADOR_ATTRIBUTES ON ALTADOR_ATTRIBUTES.ATTRIBUTE_ID = ALTADOR_ATTRIBUTE_DEP_L.ATTRIBUTE_ID WHERE (((ALTADOR_ATTRIBUTE_DEP_L.CONFIGURATOR_ID)=28))";
+
+            command.CommandText = sql;
+
+            reader = command.ExecuteReader();
+            ConnectAttributes(reader);
+
+            reader.Close();
+        }
+
+        private void AddAdditionalDependents(SelectableAttribute attribute, IEnumerable<AttributeIds> list)
+        {
+            foreach (var item in list)
+            {
+                attribute.DependencyCollection.Add(_attributes[item].Parameter);
+            }
+        }
+
+        #endregion
+
+        #region OverWrittenCreateConnectAttributes
+        internal virtual void CreateAttributes(System.Data.Common.DbDataReader reader)
+        {
+            while (reader.Read())
+            {
+
+                AttributeIds id = (AttributeIds)reader.GetValue(reader.GetOrdinal("ATTRIBUTE_ID"));
+                string sql = reader.GetValue(reader.GetOrdinal("SQL_TEXT")).ToString();
+
+                string[] charsToReplace = new string[] { "\n", "\r", "\t" };
+
+                foreach (string chars in charsToReplace)
+                {
+                    sql = sql.Replace(chars, " ");
+                }
+
+                sql = sql.Replace("\"", "'");
+
+                SelectableAttribute attribute = new SelectableAttribute(id, sql, _connection);
+                attribute.SelectedValue = -9999;
+
+                _attributes.Add(attribute.AttributeId, attribute);
+            }
+        }
+        #endregion
+
+        #region Methods
+        public StringAttribute GSValveType()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.GSValveType];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute ApplicationType()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.ApplicationType];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute GS_Solutions()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.GS_Solutions];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute FluidType()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.FluidType];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute GSValveRating()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.GSValveRating];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute GSLeakageClassPref()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.GSLeakageClassPref];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute GSFailPosition()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.GSFailPosition];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute GSPackingGroup()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.GSPackingGroup];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute GSTrimCharacteristic()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.GSTrimCharacteristic];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute GSThreewayService()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.GSThreewayService];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute GSRatingSystem()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.GSRatingSystem];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute GSGenBodyMatl()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.GSGenBodyMatl];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute GSGenEndConn()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.GSGenEndConn];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public SizeAttribute InletPipeSize()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.InletPipeSize];
+
+            SizeAttribute eTemp = new SizeAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute InletPipeSchedule()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.InletPipeSchedule];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public SizeAttribute OutletPipeSize()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.OutletPipeSize];
+
+            SizeAttribute eTemp = new SizeAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute OutletPipeSchedule()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.OutletPipeSchedule];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute Language()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.Language];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute TrimType()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.TrimType];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }   
+
+        public StringAttribute GS_PositionerElectricalConnection()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerElectricalConnection];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        public StringAttribute GS_PositionerIntegratedMagnet()
+        {
+            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerIntegratedMagnet];
+
+            StringAttribute eTemp = new StringAttribute(t);
+
+            return eTemp;
+        }
+
+        /// <summary>
+        /// Execute the query and return an array of Valve objects
+        /// </summary>
+        /// <returns>Array of Valve objects</returns>
+        public Valve[] GetSolutions()
+        {
+            IDataReader reader = _command.ExecuteReader();
+
+            List<Valve> solutions = new List<Valve>();
+
+            if (!reader.IsClosed)
+            {
+                while (reader.Read())
+                {
+                    try
+                    {
+                        Valve v = new Valve(_factory, _connectionString);
+
+                        int id = Convert.ToInt32(reader.GetValue(0));
+                        string option = reader.GetValue(1).ToString();
+                        StringOption so;
+
+                        so = new StringOption(id, option);
+                        v.ValveType().SelectedValue = so;
+
+                        id = Convert.ToInt32(reader.GetValue(2));
+                        option = reader.GetValue(3).ToString();
+                        so = new StringOption(id, option);
+                        v.ValveModel().SelectedValue = so;
+
+                        id = Convert.ToInt32(reader.GetValue(4));
+                        double d1 = Convert.ToDouble(reader.GetValue(5));
+                        double d2 = Convert.ToDouble(reader.GetValue(6));
+                        SizeOption so2;
+
+                        so2 = new SizeOption(id, d1, d2);
+                        v.ValveInletSize().SelectedValue = so2;
+
+                        id = Convert.ToInt32(reader.GetValue(7));
+                        d1 = Convert.ToDouble(reader.GetValue(8));
+                        d2 = Convert.ToDouble(reader.GetValue(9));
+
+                        so2 = new SizeOption(id, d1, d2);
+                        v.ValveSize().SelectedValue = so2;
+
+                        id = Convert.ToInt32(reader.GetValue(10));
+                        d1 = Convert.ToDouble(reader.GetValue(11));
+                        d2 = Convert.ToDouble(reader.GetValue(12));
+
+                        so2 = new SizeOption(id, d1, d2);
+                        v.ValveOutletSize().SelectedValue = so2;
+
+                        id = Convert.ToInt32(reader.GetValue(13));
+                        option = reader.GetValue(14).ToString();
+                        so = new StringOption(id, option);
+                        v.Rating().SelectedValue = so;
+
+                        id = Convert.ToInt32(reader.GetValue(15));
+                        option = reader.GetValue(16).ToString();
+                        so = new StringOption(id, option);
+                        v.Construction().SelectedValue = so;
+
+                        id = Convert.ToInt32(reader.GetValue(17));
+                        option = reader.GetValue(18).ToString();
+                        Material m = new Material(option, null, null);
+                        MaterialOption mo = new MaterialOption(id, m);
+                        v.ValveBodyMatl().SelectedValue = mo;
+
+                        id = Convert.ToInt32(reader.GetValue(18));
+                        option = reader.GetValue(19).ToString();
+                        so = new StringOption(id, option);
+                        v.EndConn().SelectedValue = so;
+
+                        id = Convert.ToInt32(reader.GetValue(20));
+                        option = reader.GetValue(21).ToString();
+                        so = new StringOption(id, option);
+                        v.TrimType().SelectedValue = so;
+
+                        id = Convert.ToInt32(reader.GetValue(22));
+                        option = reader.GetValue(23).ToString();
+                        so = new StringOption(id, option);
+                        v.PlugType().SelectedValue = so;
+
+                        id = Convert.ToInt32(reader.GetValue(24));
+                        option = reader.GetValue(25).ToString();
+                        so = new StringOption(id, option);
+                        v.SeatRingType().SelectedValue = so;
+
+                        id = Convert.ToInt32(reader.GetValue(26));
+                        option = reader.GetValue(27).ToString();
+                        so = new StringOption(id, option);
+                        v.FlowDirection().SelectedValue = so;
+
+                        id = Convert.ToInt32(reader.GetValue(28));
+                        option = reader.GetValue(29).ToString();
+                        so = new StringOption(id, option);
+                        v.LeakageClass().SelectedValue = so;
+
+                        id = Convert.ToInt32(reader.GetValue(30));
+                        option = reader.GetValue(31).ToString();
+                        so = new StringOption(id, option);
+                        v.RatedCv().SelectedValue = so;
+
+                        id = Convert.ToInt32(reader.GetValue(32));
+                        option = reader.GetValue(33).ToString();
+                        so = new StringOption(id, option);
+                        v.MaxCv().SelectedValue = so;
+
+                        solutions.Add(v);
+                    }
+                    catch (Exception e)
+                    {
+                        Console.WriteLine("Unable to construct object\n" + e.Message + e.StackTrace);
+                        continue;
+                    }
+                }
+                reader.Close();
+            }
+
+            return solutions.ToArray();
+        }
+
+        #endregion
+
+        #region HELPERS
+
+        private void SetNamedParameters()
+        {
+            IList<AttributeIds> namedParameters = new List<AttributeIds>(new AttributeIds[] {
+            AttributeIds.GS_Solutions});
+
+            foreach (AttributeIds item in namedParameters)
+            {
+                _attributes[item].UsesNamedParameters = true;
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,144 @@
+using System.Data.Common;
+using System;
+using System.Collections.Generic;
+using System.Data;
+namespace ALTADOR.ALTADOR2.Configuration
+{
+    public abstract class AConfiguration
+    {
+        protected DbProviderFactory _factory;
+        protected string _connectionString;
+        internal DbConnection _connection;
+        protected DbCommand _command;
+        protected virtual void CopyTo(AConfiguration configuration)
+        {
+            configuration._connection = _connection;
+            foreach (SelectableAttribute valve in configuration.Attributes)
+            {
+                SelectableAttribute vCopy = Clone(valve);
+                _attributes.Add(vCopy.AttributeId, vCopy);
+            }
+        }
+        internal IDictionary<AttributeIds, SelectableAttribute> _attributes = new Dictionary<AttributeIds, SelectableAttribute>();
+        public AConfiguration(DbProviderFactory factory, string ConnectionString)
+        {
+            _factory = factory;
+            _connectionString = ConnectionString;
+            _connection = CreateNewConnection();
+            _connection.Open();
+            _command = _connection.CreateCommand();
+
+        }
+        public ICollection<SelectableAttribute> Attributes
+        {
+            get
+            {
+                return _attributes.Values;
+            }
+        }
+        public SelectableAttribute this[AttributeIds i]
+        {
+            get
+            {
+                return _attributes[i];
+            }
+
+            set
+            {
+                _attributes[i] = value;
+            }
+        }
+        public SelectableAttribute Get(AttributeIds attributeId)
+        {
+            if (_attributes.ContainsKey(attributeId))
+                return _attributes[attributeId];
+            else
+                return null;
+        }
+
+
+        internal virtual void ConnectAttributes(DbDataReader reader)
+        {
+            while (reader.Read())
+            {
+                AttributeIds id_i = (AttributeIds)reader.GetValue(reader.GetOrdinal("ATTRIBUTE_ID"));
+                AttributeIds id_d = (AttributeIds)reader.GetValue(reader.GetOrdinal("DEPENDENCY_ID"));
+
+                SelectableAttribute a = _attributes[id_i];
+     
+                
+                if (_attributes.ContainsKey(id_d))
+                {
+                    SelectableAttribute d = _attributes[id_d];
+                    if (d == a)
+                    {
+                        throw new Exception("An attribute cannot be dependent on itself. Check the dependencies of " + a.ToString());
+                    }
+                    if (d != null)
+                    {
+                        if (d.AttributeId != 0)
+                        {
+
+                            a.DependencyCollection.Add(d.Parameter);
+                        }
+                    }
+                    
+
+
+                }
+            }
+        }
+        internal virtual void CreateAttributes(DbDataReader reader)
+        {
+            while (reader.Read())
+            {
+                AttributeIds id = (AttributeIds)reader.GetValue(reader.GetOrdinal("ATTRIBUTE_ID"));
+                string query = reader.GetValue(reader.GetOrdinal("SQL_TEXT")).ToString();
+                string[] stringsToBeRemoved = { "\n", "\r", "\t" };
+
+                foreach (string stringToBeRemoved in stringsToBeRemoved)
+                {
+                    query = query.Replace(stringToBeRemoved, " ");
+                }
+                query = query.Replace("\"", "'");
+                SelectableAttribute a = new SelectableAttribute(id, query, _connection);
+                _attributes.Add(a.AttributeId, a);
+ 
+
+            }
+        }
+        private SelectableAttribute Clone(SelectableAttribute attribute)
+        {
+            SelectableAttribute attributeCopy = new SelectableAttribute(attribute.AttributeId, attribute.QueryText, _connection);
+            attributeCopy.UsesNamedParameters = attribute.UsesNamedParameters;
+
+            attributeCopy.SelectedValue = attribute.SelectedValue;
+            foreach (IDataParameter originalParameter in attribute.DependencyCollection)
+            {
+                
+                DbParameter p = _connection.CreateCommand().CreateParameter();
+                TransferProperties(originalParameter, p);
+                attributeCopy.DependencyCollection.Add(p);
+            }
+
+
+
+            return attributeCopy;
+        }
+
+        private void TransferProperties(IDataParameter source, IDataParameter destination)
+        {
+            destination.ParameterName = source.ParameterName;
+            destination.DbType = source.DbType;
+            destination.Direction = source.Direction;
+            destination.SourceColumn = source.SourceColumn;
+            destination.Value = source.Value;
+        }
+        private DbConnection CreateNewConnection()
+        {
+            DbConnection connection = _factory.CreateConnection();
+            connection.ConnectionString = _connectionString;
+            return connection;
+        }
+    }
+}
