@@ -18,6 +18,8 @@ namespace ALTADOR {
         private DbConnection _conn = null;
         private DbCommand _command = null;
 
+		private const string MeasurementQuery = "SELECT UOM_S.UOM_ID, UOM_S.UNITS1 FROM UOM_S WHERE (((UOM_S.UNITS_TYPE)=\"Imperial\") AND ((UOM_S.MEASUREMENT)=[@Measurement])) ORDER BY UOM_S.RANK";
+
 		private int _FlowRateID = 0;
 		public int FluidTypeID { get; set; }
 		public int FlowRateID {
@@ -34,15 +36,17 @@ namespace ALTADOR {
 
 			_conn = connection;
             _command = _conn.CreateCommand();
-			_command.CommandText = "SELECT UOM_S.UOM_ID, UOM_S.UNITS1 FROM UOM_S WHERE (((UOM_S.UNITS_TYPE)=\"Imperial\") AND ((UOM_S.MEASUREMENT)=[@Measurement])) ORDER BY UOM_S.RANK";
+			_command.CommandText = MeasurementQuery;
 			
 		}
 
 
 		/// <summary>
-		/// Create a parameter
+		/// Create a parameter, for the measurement query and no value of an earlier call
 		/// </summary>
         private DbParameter CreateParameterWithValue(string value) {
+            _command.CommandText = MeasurementQuery;
+            _command.Parameters.Clear();
             DbParameter param = _command.CreateParameter();
 			param.Value = value;
 			return param;
@@ -162,6 +166,7 @@ namespace ALTADOR {
 
 		public StringOption[] MWUnits() {
 			// Get the flow type ID
+            _command.Parameters.Clear();
             DbParameter _flowRateTypeParam = _command.CreateParameter();
 			_flowRateTypeParam.Value = _FlowRateID;
 			_command.Parameters.Add(_flowRateTypeParam);

@@ -66,7 +66,7 @@ namespace ALTADOR.ALTADOR2.Configuration
             {
                 StringOption so = new StringOption();
                 so.Id = o.Id;
-                so.WrapToValue((Object[])o.Value);
+                so.Value = so.WrapToValue((Object[])o.Value).Value;
                 sl.Add(so);
             }
 

@@ -535,7 +535,7 @@ namespace ALTADOR
                     strList.Add("iSeatRingTypeID");
                     if (Configuration.iValveModelID == 3 || Configuration.iValveModelID == 14)
                         dbComm.CommandText = "ALTADOR_RatedCv_30k_28k";
-                    if (Configuration.iValveModelID == 4 || Configuration.iValveModelID == 60 ||
+                    else if (Configuration.iValveModelID == 4 || Configuration.iValveModelID == 60 ||
                         Configuration.iValveModelID == 73 || Configuration.iValveModelID == 74)
                     {
                         strList.Add("iValveInletSizeID");
@@ -1941,7 +1941,7 @@ namespace ALTADOR
                     dbComm.CommandText = "ALTADOR_PositionerAgency";
                     strList.Add("iPositionerModelID");
                     strList.Add("iDiagnosticsID");
-                    strList.Add("iElectricConnectionID");
+                    strList.Add("iElectricalConnectionID");
                     strList.Add("iFirmwareID");
                     break;
                 case Positioner.POSITIONER_APPROVAL:
@@ -1949,7 +1949,7 @@ namespace ALTADOR
                     strList.Add("iLanguageID");
                     strList.Add("iPositionerModelID");
                     strList.Add("iDiagnosticsID");
-                    strList.Add("iElectricConnectionID");
+                    strList.Add("iElectricalConnectionID");
                     strList.Add("iFirmwareID");
                     strList.Add("iPositionerAgencyID");
                     break;
@@ -3543,7 +3543,7 @@ namespace ALTADOR
                         comm.CommandType = CommandType.StoredProcedure;
                         comm.CommandText = "TargetFieldFromQuery";
                         DbParameter param = comm.CreateParameter();
-                        param.Value = dbComm.CommandText;
+                        param.Value = queryText;
                         comm.Parameters.Add(param);
 
                         param = comm.CreateParameter();

@@ -708,7 +708,7 @@ namespace ALTADOR.ALTADOR2.Configuration
             get { return _minTempF; }
             set {
                 _minTempF = value;
-                this._ParamMinTempF.Value = value;
+                this._ParamMinTempF.Value = value.degF;
             }
         }
 
@@ -717,7 +717,7 @@ namespace ALTADOR.ALTADOR2.Configuration
             get { return _maxTempF; }
             set {
                 _maxTempF = value;
-                this._ParamMaxTempF.Value = value;
+                this._ParamMaxTempF.Value = value.degF;
             }
         }
 

@@ -43,7 +43,7 @@ namespace ALTADOR.ALTADOR2.Configuration
             set
             {
                 _minTempF = value;
-                _ParamMinTempF.Value = value;
+                _ParamMinTempF.Value = value.degF;
             }
         }
 
@@ -53,7 +53,7 @@ namespace ALTADOR.ALTADOR2.Configuration
             set
             {
                 _maxTempF = value;
-                _ParamMaxTempF.Value = value;
+                _ParamMaxTempF.Value = value.degF;
             }
         }
 
@@ -130,6 +130,21 @@ namespace ALTADOR.ALTADOR2.Configuration
 
             // Attribute Construction
             DbCommand command = _connection.CreateCommand();
+            IDataParameter parameter;
+
+            // Min and max temperature parameters of the solutions
+            parameter = command.CreateParameter();
+            parameter.DbType = DbType.Double;
+            parameter.ParameterName = "MinTempF";
+            parameter.Value = DBNull.Value;
+            _ParamMinTempF = parameter;
+
+            parameter = command.CreateParameter();
+            parameter.DbType = DbType.Double;
+            parameter.ParameterName = "MaxTempF";
+            parameter.Value = DBNull.Value;
+            _ParamMaxTempF = parameter;
+
             string sql = "SELECT ALTADOR_ATTRIBUTE_QUERY_L.ATTRIBUTE_ID, ALTADOR_QUERIES.SQL_TEXT FROM ALTADOR_CONFIG_ATTRIBUTE_L INNER JOIN (ALTADOR_QUERIES INNER JOIN (ALTADOR_ATTRIBUTE_QUERY_L INNER JOIN ALTADOR_ATTRIBUTES ON ALTADOR_ATTRIBUTE_QUERY_L.ATTRIBUTE_ID = ALTADOR_ATTRIBUTES.ATTRIBUTE_ID) ON ALTADOR_QUERIES.QUERY_ID = ALTADOR_ATTRIBUTE_QUERY_L.QUERY_ID) ON ALTADOR_CONFIG_ATTRIBUTE_L.ATTRIBUTE_ID = ALTADOR_ATTRIBUTE_QUERY_L.ATTRIBUTE_ID AND ALTADOR_CONFIG_ATTRIBUTE_L.ATTRIBUTE_ID = ALTADOR_ATTRIBUTES.ATTRIBUTE_ID WHERE (((ALTADOR_CONFIG_ATTRIBUTE_L.CONFIGURATOR_ID)=28))";
 
             command.CommandText = sql;
@@ -147,6 +162,8 @@ namespace ALTADOR.ALTADOR2.Configuration
                 AttributeIds.GSMinReqdCv});
 
             AddAdditionalDependents(_attributes[AttributeIds.GS_Solutions], additionalParamAttrs);
+            _attributes[AttributeIds.GS_Solutions].DependencyCollection.Add(_ParamMinTempF);
+            _attributes[AttributeIds.GS_Solutions].DependencyCollection.Add(_ParamMaxTempF);
 
 
             // Attribute Dependency List
@@ -392,7 +409,7 @@ namespace ALTADOR.ALTADOR2.Configuration
         /// <returns>Array of Valve objects</returns>
         public Valve[] GetSolutions()
         {
-            IDataReader reader = _command.ExecuteReader();
+            IDataReader reader = _attributes[AttributeIds.GS_Solutions].RunReader();
 
             List<Valve> solutions = new List<Valve>();
 
@@ -454,43 +471,43 @@ namespace ALTADOR.ALTADOR2.Configuration
                         MaterialOption mo = new MaterialOption(id, m);
                         v.ValveBodyMatl().SelectedValue = mo;
 
-                        id = Convert.ToInt32(reader.GetValue(18));
-                        option = reader.GetValue(19).ToString();
+                        id = Convert.ToInt32(reader.GetValue(19));
+                        option = reader.GetValue(20).ToString();
                         so = new StringOption(id, option);
                         v.EndConn().SelectedValue = so;
 
-                        id = Convert.ToInt32(reader.GetValue(20));
-                        option = reader.GetValue(21).ToString();
+                        id = Convert.ToInt32(reader.GetValue(21));
+                        option = reader.GetValue(22).ToString();
                         so = new StringOption(id, option);
                         v.TrimType().SelectedValue = so;
 
-                        id = Convert.ToInt32(reader.GetValue(22));
-                        option = reader.GetValue(23).ToString();
+                        id = Convert.ToInt32(reader.GetValue(23));
+                        option = reader.GetValue(24).ToString();
                         so = new StringOption(id, option);
                         v.PlugType().SelectedValue = so;
 
-                        id = Convert.ToInt32(reader.GetValue(24));
-                        option = reader.GetValue(25).ToString();
+                        id = Convert.ToInt32(reader.GetValue(25));
+                        option = reader.GetValue(26).ToString();
                         so = new StringOption(id, option);
                         v.SeatRingType().SelectedValue = so;
 
-                        id = Convert.ToInt32(reader.GetValue(26));
-                        option = reader.GetValue(27).ToString();
+                        id = Convert.ToInt32(reader.GetValue(27));
+                        option = reader.GetValue(28).ToString();
                         so = new StringOption(id, option);
                         v.FlowDirection().SelectedValue = so;
 
-                        id = Convert.ToInt32(reader.GetValue(28));
-                        option = reader.GetValue(29).ToString();
+                        id = Convert.ToInt32(reader.GetValue(29));
+                        option = reader.GetValue(30).ToString();
                         so = new StringOption(id, option);
                         v.LeakageClass().SelectedValue = so;
 
-                        id = Convert.ToInt32(reader.GetValue(30));
-                        option = reader.GetValue(31).ToString();
+                        id = Convert.ToInt32(reader.GetValue(31));
+                        option = reader.GetValue(32).ToString();
                         so = new StringOption(id, option);
                         v.RatedCv().SelectedValue = so;
 
-                        id = Convert.ToInt32(reader.GetValue(32));
-                        option = reader.GetValue(33).ToString();
+                        id = Convert.ToInt32(reader.GetValue(33));
+                        option = reader.GetValue(34).ToString();
                         so = new StringOption(id, option);
                         v.MaxCv().SelectedValue = so;
 

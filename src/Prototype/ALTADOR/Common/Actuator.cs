@@ -209,6 +209,7 @@ namespace ALTADOR.ALTADOR2.Configuration
             _attributeId = attribute._attributeId;
             _connection = attribute._connection;
             _query = attribute._query;
+            _selectedOptionHandler = attribute._selectedOptionHandler;
         }
 
         public AttributeIds AttributeId

@@ -20,7 +20,7 @@ namespace ALTADOR.ALTADOR2.Configuration
             _usesNamedParameters = attribute._usesNamedParameters;
             
         }
-        protected IDataReader RunReader()
+        protected internal IDataReader RunReader()
         {
             return _optionRetrievalHandler.RunReader();
         }
@@ -55,6 +55,7 @@ namespace ALTADOR.ALTADOR2.Configuration
             set
             {
                 _usesNamedParameters = value;
+                _optionRetrievalHandler.UsesNamedParameters = value;
             }
         }
         public override string ToString()
@@ -80,6 +81,7 @@ namespace ALTADOR.ALTADOR2.Configuration
                             {
                                 values[j-1] = rdr.GetValue(j);
                             }
+                            option.Value = values;
                             TList.Add(option);
                         }
                         else

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+namespace ALTADOR.ALTADOR2.Configuration
+{
+    public partial class Tubing
+    {
+        private void SetNamedParameters()
+        {
+            IList<AttributeIds> NamedParameters = new List<AttributeIds>();
+            foreach (AttributeIds _atValue in NamedParameters)
+            {
+                _attributes[_atValue].UsesNamedParameters = true;
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dictionary
+{
+    public interface IsSelectionChartItem
+    {
+
+    }
+}
