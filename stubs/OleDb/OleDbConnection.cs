@@ -60,7 +60,7 @@ namespace System.Data.OleDb
             string path = Path.GetFullPath(DataSource);
             SqliteConnection database = new SqliteConnection("Data Source=:memory:");
             database.Open();
-            Loaded(path).BackupDatabase(database);
+            Load(path, database);
             _database = database;
         }
 
@@ -93,7 +93,7 @@ namespace System.Data.OleDb
         }
 
         // The script is run once for each path; every connection then gets its own copy of the result.
-        private static SqliteConnection Loaded(string path)
+        private static void Load(string path, SqliteConnection database)
         {
             lock (_loaded)
             {
@@ -110,7 +110,7 @@ namespace System.Data.OleDb
                     }
                     _loaded.Add(path, loaded);
                 }
-                return loaded;
+                loaded.BackupDatabase(database);
             }
         }
     }
