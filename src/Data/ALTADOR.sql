@@ -30,7 +30,6 @@ CREATE VIEW VF_ID_RatedCv AS SELECT DISTINCT ID, 'CV-' || ID AS ORACLE_REF FROM 
 CREATE VIEW VF_ID_MATERIAL AS SELECT MATERIAL_ID, 'M-' || MATERIAL_ID AS ORACLE_REF FROM MATERIALS;
 
 INSERT INTO STOREDQUERIES (NAME, SQL_TEXT) VALUES
-('RatedCv 30k/28k branch mended. Each line: name', 'PARAMETERS [@parameters in order] Long; SELECT ID, NAME FROM OPTS WHERE LIST = ''RatedCv 30k/28k branch mended. Each line: name'' AND (K1 IS NULL OR IFNULL([@parameters in order], -9999) IN (-9999, K1)) ORDER BY ID'),
 ('ALTADOR_ActAdjustableOption', 'PARAMETERS [@ActuatorModelID] Long, [@TrimTypeID] Long, [@LanguageID] Long; SELECT ID, NAME FROM OPTS WHERE LIST = ''ActAdjustableOption'' AND (LANGUAGE_ID IS NULL OR IFNULL([@LanguageID], -9999) IN (-9999, LANGUAGE_ID)) AND (K1 IS NULL OR IFNULL([@ActuatorModelID], -9999) IN (-9999, K1)) AND (K2 IS NULL OR IFNULL([@TrimTypeID], -9999) IN (-9999, K2)) ORDER BY ID'),
 ('ALTADOR_ActAirAction', 'PARAMETERS [@ActuatorAirActionID] Long, [@LanguageID] Long; SELECT ID, NAME FROM OPTS WHERE LIST = ''ActAirAction'' AND (LANGUAGE_ID IS NULL OR IFNULL([@LanguageID], -9999) IN (-9999, LANGUAGE_ID)) AND (K1 IS NULL OR IFNULL([@ActuatorAirActionID], -9999) IN (-9999, K1)) ORDER BY ID'),
 ('ALTADOR_ActCylinderTubeMatl', 'PARAMETERS [@ActuatorModelID] Long, [@LanguageID] Long; SELECT ID, NAME FROM OPTS WHERE LIST = ''ActCylinderTubeMatl'' AND (LANGUAGE_ID IS NULL OR IFNULL([@LanguageID], -9999) IN (-9999, LANGUAGE_ID)) AND (K1 IS NULL OR IFNULL([@ActuatorModelID], -9999) IN (-9999, K1)) ORDER BY ID'),
@@ -281,9 +280,6 @@ INSERT INTO OPTS (LIST, ID, NAME, K1, K2, MINF, MAXF, LANGUAGE_ID, SIZE1, SIZE2,
 ('ValveModel', 90, 'Custom Globe Model', 9, NULL, -450, 1500, 1, NULL, NULL, 0),
 ('ValveModel', 100, 'Custom Rotary Model', 10, NULL, -450, 1500, 1, NULL, NULL, 0),
 ('StarValves', 2, 'Star 10000 Series', NULL, NULL, -450, 1500, NULL, NULL, NULL, 0),
-('RatedCv 30k/28k branch mended. Each line: name', 1, 'Rated Cv 30k/28k branch mended. Each line: name A', NULL, NULL, -450, 1500, 1, 1.0, 1.0, 1),
-('RatedCv 30k/28k branch mended. Each line: name', 2, 'Rated Cv 30k/28k branch mended. Each line: name B', 1, NULL, -20, 800, 1, 2.0, 1.5, 0),
-('RatedCv 30k/28k branch mended. Each line: name', 3, 'Rated Cv 30k/28k branch mended. Each line: name C', 2, NULL, -320, 1000, 1, 3.0, 2.0, 1),
 ('ActAdjustableOption', 1, 'Act Adjustable Option A', NULL, NULL, -450, 1500, 1, 1.0, 1.0, 1),
 ('ActAdjustableOption', 2, 'Act Adjustable Option B', 1, 1, -20, 800, 1, 2.0, 1.5, 0),
 ('ActAdjustableOption', 3, 'Act Adjustable Option C', 2, NULL, -320, 1000, 1, 3.0, 2.0, 1),
