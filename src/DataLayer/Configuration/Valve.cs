@@ -653,20 +653,10 @@ namespace ALTADOR.ALTADOR2.Configuration
         {
             // NOTE: Although the connection is shared with the attributes, the parameters are not.
             DbCommand command = _connection.CreateCommand();
-            IDataParameter parameter;
 
             // Valve min and max temperature parameters
-            parameter = command.CreateParameter();
-            parameter.DbType = DbType.Double;
-            parameter.ParameterName = "MinTempF";
-            parameter.Value = DBNull.Value;
-            _ParamMinTempF = parameter;
-
-            parameter = command.CreateParameter();
-            parameter.DbType = DbType.Double;
-            parameter.ParameterName = "MaxTempF";
-            parameter.Value = DBNull.Value;
-            _ParamMaxTempF = parameter;
+            _ParamMinTempF = CreateTemperatureParameter(command, "MinTempF");
+            _ParamMaxTempF = CreateTemperatureParameter(command, "MaxTempF");
 
             string commandText = "SELECT ALTADOR_ATTRIBUTE_QUERY_L.ATTRIBUTE_ID, ALTADOR_QUERIES.SQL_TEXT " +
                               "FROM ALTADOR_CONFIG_ATTRIBUTE_L INNER JOIN (ALTADOR_QUERIES INNER JOIN (ALTADOR_ATTRIBUTE_QUERY_L INNER JOIN" +

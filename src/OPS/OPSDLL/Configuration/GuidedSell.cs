@@ -130,20 +130,10 @@ namespace ALTADOR.ALTADOR2.Configuration
 
             // Attribute Construction
             DbCommand command = _connection.CreateCommand();
-            IDataParameter parameter;
 
             // Min and max temperature parameters of the solutions
-            parameter = command.CreateParameter();
-            parameter.DbType = DbType.Double;
-            parameter.ParameterName = "MinTempF";
-            parameter.Value = DBNull.Value;
-            _ParamMinTempF = parameter;
-
-            parameter = command.CreateParameter();
-            parameter.DbType = DbType.Double;
-            parameter.ParameterName = "MaxTempF";
-            parameter.Value = DBNull.Value;
-            _ParamMaxTempF = parameter;
+            _ParamMinTempF = CreateTemperatureParameter(command, "MinTempF");
+            _ParamMaxTempF = CreateTemperatureParameter(command, "MaxTempF");
 
             string sql = "SELECT ALTADOR_ATTRIBUTE_QUERY_L.ATTRIBUTE_ID, ALTADOR_QUERIES.SQL_TEXT FROM ALTADOR_CONFIG_ATTRIBUTE_L INNER JOIN (ALTADOR_QUERIES INNER JOIN (ALTADOR_ATTRIBUTE_QUERY_L INNER JOIN ALTADOR_ATTRIBUTES ON ALTADOR_ATTRIBUTE_QUERY_L.ATTRIBUTE_ID = ALTADOR_ATTRIBUTES.ATTRIBUTE_ID) ON ALTADOR_QUERIES.QUERY_ID = ALTADOR_ATTRIBUTE_QUERY_L.QUERY_ID) ON ALTADOR_CONFIG_ATTRIBUTE_L.ATTRIBUTE_ID = ALTADOR_ATTRIBUTE_QUERY_L.ATTRIBUTE_ID AND ALTADOR_CONFIG_ATTRIBUTE_L.ATTRIBUTE_ID = ALTADOR_ATTRIBUTES.ATTRIBUTE_ID WHERE (((ALTADOR_CONFIG_ATTRIBUTE_L.CONFIGURATOR_ID)=28))";
 

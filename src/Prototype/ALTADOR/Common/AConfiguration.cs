@@ -29,6 +29,15 @@ namespace ALTADOR.ALTADOR2.Configuration
             _command = _connection.CreateCommand();
 
         }
+        // An unset Double parameter for a temperature limit in degF, which the temperature dependent attributes share
+        protected IDataParameter CreateTemperatureParameter(DbCommand command, string name)
+        {
+            IDataParameter parameter = command.CreateParameter();
+            parameter.DbType = DbType.Double;
+            parameter.ParameterName = name;
+            parameter.Value = DBNull.Value;
+            return parameter;
+        }
         public ICollection<SelectableAttribute> Attributes
         {
             get
