@@ -58,6 +58,7 @@ INSERT INTO STOREDQUERIES (NAME, SQL_TEXT) VALUES
 ('ALTADOR_BodyMatl', 'PARAMETERS [@LanguageID] Long, [@ValveModelID] Long, [@ConstructionID] Long, [@RatingID] Long, [@MinTempF] Double, [@MaxTempF] Double, [@ValveSizeID] Long; SELECT M.MATERIAL_ID, M.MATERIAL, M.GENERIC_MATERIAL, M.RANK FROM MATERIALS AS M INNER JOIN PART_MATL AS P ON P.MATERIAL_ID = M.MATERIAL_ID WHERE P.PART = ''BodyMatl'' AND (K1 IS NULL OR IFNULL([@ValveModelID], -9999) IN (-9999, K1)) AND (K2 IS NULL OR IFNULL([@RatingID], -9999) IN (-9999, K2)) AND MINF <= IFNULL(NULLIF([@MinTempF], -9999), MINF) AND MAXF >= IFNULL(NULLIF([@MaxTempF], -9999), MAXF) ORDER BY M.RANK'),
 ('ALTADOR_BodyNutMatl', 'PARAMETERS [@ValveModelID] Long, [@BonnetTypeID] Long, [@ValveBodyMatlID] Long, [@BodyStudMatlID] Long, [@ConstructionID] Long, [@LanguageID] Long, [@MaxTempF] Double, [@MinTempF] Double; SELECT M.MATERIAL_ID, M.MATERIAL, M.GENERIC_MATERIAL, M.RANK FROM MATERIALS AS M INNER JOIN PART_MATL AS P ON P.MATERIAL_ID = M.MATERIAL_ID WHERE P.PART = ''BodyNutMatl'' AND (K1 IS NULL OR IFNULL([@ValveModelID], -9999) IN (-9999, K1)) AND (K2 IS NULL OR IFNULL([@BonnetTypeID], -9999) IN (-9999, K2)) AND MINF <= IFNULL(NULLIF([@MinTempF], -9999), MINF) AND MAXF >= IFNULL(NULLIF([@MaxTempF], -9999), MAXF) ORDER BY M.RANK'),
 ('ALTADOR_BodyStudMatl', 'PARAMETERS [@ValveModelID] Long, [@BonnetTypeID] Long, [@ValveBodyMatlID] Long, [@ConstructionID] Long, [@ValveSizeID] Long, [@RatingID] Long, [@LanguageID] Long, [@MaxTempF] Double, [@MinTempF] Double; SELECT M.MATERIAL_ID, M.MATERIAL, M.GENERIC_MATERIAL, M.RANK FROM MATERIALS AS M INNER JOIN PART_MATL AS P ON P.MATERIAL_ID = M.MATERIAL_ID WHERE P.PART = ''BodyStudMatl'' AND (K1 IS NULL OR IFNULL([@ValveModelID], -9999) IN (-9999, K1)) AND (K2 IS NULL OR IFNULL([@BonnetTypeID], -9999) IN (-9999, K2)) AND MINF <= IFNULL(NULLIF([@MinTempF], -9999), MINF) AND MAXF >= IFNULL(NULLIF([@MaxTempF], -9999), MAXF) ORDER BY M.RANK'),
+('ALTADOR_BonnetFlangeMatl', 'PARAMETERS [@ValveModelID] Long, [@BonnetTypeID] Long, [@ValveBodyMatlID] Long, [@ConstructionID] Long, [@ValveSizeID] Long, [@RatingID] Long, [@LanguageID] Long, [@MaxTempF] Double, [@MinTempF] Double; SELECT M.MATERIAL_ID, M.MATERIAL, M.GENERIC_MATERIAL, M.RANK FROM MATERIALS AS M INNER JOIN PART_MATL AS P ON P.MATERIAL_ID = M.MATERIAL_ID WHERE P.PART = ''BonnetFlangeMatl'' AND (K1 IS NULL OR IFNULL([@ValveModelID], -9999) IN (-9999, K1)) AND (K2 IS NULL OR IFNULL([@BonnetTypeID], -9999) IN (-9999, K2)) AND MINF <= IFNULL(NULLIF([@MinTempF], -9999), MINF) AND MAXF >= IFNULL(NULLIF([@MaxTempF], -9999), MAXF) ORDER BY M.RANK'),
 ('ALTADOR_BonnetMatl', 'PARAMETERS [@ValveModelID] Long, [@BonnetTypeID] Long, [@ValveBodyMatlID] Long, [@LanguageID] Long; SELECT M.MATERIAL_ID, M.MATERIAL, M.GENERIC_MATERIAL, M.RANK FROM MATERIALS AS M INNER JOIN PART_MATL AS P ON P.MATERIAL_ID = M.MATERIAL_ID WHERE P.PART = ''BonnetMatl'' AND (K1 IS NULL OR IFNULL([@ValveModelID], -9999) IN (-9999, K1)) AND (K2 IS NULL OR IFNULL([@BonnetTypeID], -9999) IN (-9999, K2)) ORDER BY M.RANK'),
 ('ALTADOR_BonnetType', 'PARAMETERS [@LanguageID] Long, [@ValveModelID] Long, [@ValveSizeID] Long, [@MinTempF] Double, [@MaxTempF] Double, [@RatingID] Long, [@ConstructionID] Long; SELECT ID, NAME FROM OPTS WHERE LIST = ''BonnetType'' AND (LANGUAGE_ID IS NULL OR IFNULL([@LanguageID], -9999) IN (-9999, LANGUAGE_ID)) AND (K1 IS NULL OR IFNULL([@ValveModelID], -9999) IN (-9999, K1)) AND (K2 IS NULL OR IFNULL([@RatingID], -9999) IN (-9999, K2)) AND MINF <= IFNULL(NULLIF([@MinTempF], -9999), MINF) AND MAXF >= IFNULL(NULLIF([@MaxTempF], -9999), MAXF) ORDER BY ID'),
 ('ALTADOR_BushingMatl', 'PARAMETERS [@ValveModelID] Long, [@ValveSizeID] Long, [@ConstructionID] Long, [@ValveBodyMatlID] Long, [@BonnetTypeID] Long, [@BellowsMatlID] Long, [@PlugTypeID] Long, [@PlugMatlID] Long, [@RatingID] Long, [@StackMatlID] Long, [@CageMatlID] Long, [@LanguageID] Long, [@MaxTempF] Double, [@MinTempF] Double; SELECT M.MATERIAL_ID, M.MATERIAL, M.GENERIC_MATERIAL, M.RANK FROM MATERIALS AS M INNER JOIN PART_MATL AS P ON P.MATERIAL_ID = M.MATERIAL_ID WHERE P.PART = ''BushingMatl'' AND (K1 IS NULL OR IFNULL([@ValveModelID], -9999) IN (-9999, K1)) AND (K2 IS NULL OR IFNULL([@StackMatlID], -9999) IN (-9999, K2)) AND MINF <= IFNULL(NULLIF([@MinTempF], -9999), MINF) AND MAXF >= IFNULL(NULLIF([@MaxTempF], -9999), MAXF) ORDER BY M.RANK'),
@@ -1047,6 +1048,9 @@ INSERT INTO PART_MATL (PART, MATERIAL_ID, K1, K2) VALUES
 ('BodyStudMatl', 9, NULL, NULL),
 ('BodyStudMatl', 2, 1, 1),
 ('BodyStudMatl', 5, 2, NULL),
+('BonnetFlangeMatl', 1, NULL, NULL),
+('BonnetFlangeMatl', 4, 1, 1),
+('BonnetFlangeMatl', 3, 2, NULL),
 ('BonnetMatl', 10, NULL, NULL),
 ('BonnetMatl', 3, 1, 1),
 ('BonnetMatl', 6, 2, NULL),
@@ -2337,7 +2341,8 @@ INSERT INTO VF_PARAM (TARGET_FIELD, VALVE_MODEL_ID, TABLE_NAME, IS_OPTIONAL, RAN
 ('FlowDirection', 0, 'VF_VALVES', 0, 1, 'iValveModelID'),
 ('Cv', 0, 'VF_VALVES', 0, 1, 'iValveModelID'),
 ('Cv', 0, 'VF_VALVES', 0, 2, 'iValveSizeID'),
-('TrimType', 0, 'VF_TRIM_EXTRA', 1, 1, 'iValveModelID');
+('TrimType', 0, 'VF_TRIM_EXTRA', 1, 1, 'iValveModelID'),
+('ValveSeries', 3, 'VF_TRIM_EXTRA', 0, 1, 'iTrimTypeID');
 
 INSERT INTO VF_TARGET_FIELDS (QUERY_NAME, VALVE_MODEL_ID, TARGET_FIELD) VALUES
 ('ALTADOR_ValveSize', 0, 'ValveBodySize'),

@@ -42,17 +42,18 @@ namespace ALTADOR
         public ConnectionState State() { return mnssConn.State; }
         public bool OpenConnection(string sConnection)
         {
-            if(mnssConn.State == ConnectionState.Open)
+            bool wasOpen = mnssConn.State == ConnectionState.Open;
+            if(wasOpen && dictIsFull)
             {
                 return true;
             }
-            mnssConn.ConnectionString = sConnection;
+            if (!wasOpen) mnssConn.ConnectionString = sConnection;
             dbComm.CommandType = CommandType.TableDirect;
             dbComm.CommandText = "STOREDQUERIES";
 
             try
             {
-                mnssConn.Open();
+                if (!wasOpen) mnssConn.Open();
 
                 if (dictIsFull == false)
                 {
@@ -939,7 +940,7 @@ namespace ALTADOR
                     }
                     else
                     {
-                        dbComm.CommandText = "ALTADOR_BodyStudMatl";
+                        dbComm.CommandText = "ALTADOR_BonnetFlangeMatl";
                         strList.Add("iValveModelID");
                         strList.Add("iBonnetTypeID");
                         strList.Add("iValveBodyMatlID");
@@ -3045,6 +3046,7 @@ namespace ALTADOR
             dtResults = new DataTable();
             DataTable dtOptional = new DataTable();
             DataTable dtRequired = new DataTable();
+            bool requiredSeen = false;
             try
             {
                 foreach (VFQueryInfo info in vfQueries)
@@ -3061,7 +3063,7 @@ namespace ALTADOR
                             // required tables narrow down the results found so far
                             if (dtLookup.Rows.Count == 0)
                                 dtRequired.Clear();
-                            else if (dtRequired.Rows.Count == 0)
+                            else if (!requiredSeen)
                                 dtRequired = dtLookup.Copy();
                             else
                             {
@@ -3072,6 +3074,7 @@ namespace ALTADOR
                                 }
                                 dtRequired.AcceptChanges();
                             }
+                            requiredSeen = true;
                         }
                         else
                         {

@@ -30,8 +30,17 @@ namespace ALTADOR.Tests
         {
             Assert.Equal(ConnectionState.Open, _altador.State());
             Assert.Equal(new[] { "1 Globe", "2 Rotary", "9 Custom Globe", "10 Custom Rotary" }, Host.Rows(_altador.GetOptions(new Configuration(), Sizing.VALVE_TYPE)));
+            Assert.Equal(new[] { "1 Globe", "2 Rotary", "9 Custom Globe", "10 Custom Rotary" }, Host.Rows(OpenedSecond().GetOptions(new Configuration(), Sizing.VALVE_TYPE)));
             Assert.True(_altador.CloseConnection());
             Assert.Equal(ConnectionState.Closed, _altador.State());
+        }
+
+        // A second instance opened on the shared connection that is already open.
+        private static ucALTADOR OpenedSecond()
+        {
+            ucALTADOR second = new ucALTADOR();
+            Assert.True(second.OpenConnection(Host.ConnectionString));
+            return second;
         }
 
         [Fact]
@@ -78,6 +87,8 @@ namespace ALTADOR.Tests
             Assert.Equal(new[] { "3 WC9 Chrome-Moly", "10 B7 Alloy Steel" }, Host.Rows(_altador.GetOptions(config, Materials.BONNET_MATL)));
             config.iValveModelID = 2;
             Assert.Equal(new[] { "1 WCC Carbon Steel", "4 LCC Low Temp Carbon Steel" }, Host.Rows(_altador.GetOptions(config, Materials.BONNET_MATL)));
+            config.iValveModelID = 1;
+            Assert.Equal(new[] { "1 WCC Carbon Steel", "4 LCC Low Temp Carbon Steel" }, Host.Rows(_altador.GetOptions(config, Materials.BONNET_FLANGE_MATL)));
         }
 
         [Fact]
@@ -151,6 +162,9 @@ namespace ALTADOR.Tests
             Assert.Equal("1,2", ids);
             config.iValveModelID = 3;
             Assert.False(_altador.IsSolutionValvFast(config));
+            // No valid 30000 rotary in the first required table: the later required table must not refill the result.
+            config.iValveTypeID = 2;
+            Assert.Empty(_altador.GetVFDataValSpeQ("ValveSeries", config, Host.ConnectionString, ref ids));
         }
 
         [Fact]
