@@ -19,7 +19,10 @@ namespace ALTADOR.Tests
         {
             Valve valve = new Valve(OleDbFactory.Instance, Host.ConnectionString);
             Assert.Equal(new[] { "1 Globe", "2 Rotary", "9 Custom Globe", "10 Custom Rotary" }, Options(valve, AttributeIds.ValveType, () => valve.ValveType().GetOptions()));
+            int changes = 0;
+            valve[AttributeIds.ValveType].SelectedOptionChanged += (sender, e) => changes++;
             valve.ValveType().SelectedValue = new StringOption(2, "Rotary");
+            Assert.Equal(1, changes);
             Assert.Equal(new[] { "3 30000 Series", "14 28000 Series" }, Options(valve, AttributeIds.ValveModel, () => valve.ValveModel().GetOptions()));
             valve.ValveModel().SelectedValue = new StringOption(1, "21000 Series");
             Assert.Equal(new[] { "1 1", "2 2" }, Options(valve, AttributeIds.ValveSize, () => valve.ValveSize().GetOptions()));
@@ -91,6 +94,13 @@ namespace ALTADOR.Tests
 
             guidedSell.MinTemperature = new Temperature { degF = -430 };
             Assert.Empty(guidedSell.GetSolutions());
+
+            // The pipe size option and the rating leave the NACE choice and the required Cv as they are.
+            guidedSell.MinTemperature = new Temperature { degF = 70 };
+            guidedSell.MinReqdCv = 10;
+            guidedSell.iPipeSizeOp = 2;
+            guidedSell.MinReqdRating = 300;
+            Assert.Equal(2, guidedSell.GetSolutions().Length);
         }
     }
 }

@@ -63,7 +63,7 @@ namespace ALTADOR.ALTADOR2.Configuration
             set
             {
                 _iPipeSizeOp = value;
-                _attributes[AttributeIds.IsNACE].SelectedValue = value;
+                _attributes[AttributeIds.InletPipeSize].SelectedValue = value;
             }
         }
 
@@ -83,7 +83,7 @@ namespace ALTADOR.ALTADOR2.Configuration
             set
             {
                 _MinReqdRating = value;
-                _attributes[AttributeIds.GSMinReqdCv].SelectedValue = value;
+                _attributes[AttributeIds.GSValveRating].SelectedValue = value;
             }
         }
 

@@ -13,10 +13,10 @@ namespace ALTADOR.ALTADOR2.Configuration
         protected virtual void CopyTo(AConfiguration configuration)
         {
             configuration._connection = _connection;
-            foreach (SelectableAttribute valve in configuration.Attributes)
+            foreach (SelectableAttribute valve in Attributes)
             {
                 SelectableAttribute vCopy = Clone(valve);
-                _attributes.Add(vCopy.AttributeId, vCopy);
+                configuration._attributes[vCopy.AttributeId] = vCopy;
             }
         }
         internal IDictionary<AttributeIds, SelectableAttribute> _attributes = new Dictionary<AttributeIds, SelectableAttribute>();

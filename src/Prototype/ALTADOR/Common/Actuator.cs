@@ -201,7 +201,7 @@ namespace ALTADOR.ALTADOR2.Configuration
             p.Value = DBNull.Value;
 
             _selectedOptionHandler = new SelectedOptionHandler(p);
-            _selectedOptionHandler.SelectedOptionChanged += SelectedOptionChanged;
+            _selectedOptionHandler.SelectedOptionChanged += (sender, e) => SelectedOptionChanged?.Invoke(this, e);
         }
 
         internal Attribute(Attribute attribute)

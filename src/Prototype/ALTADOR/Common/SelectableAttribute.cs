@@ -111,11 +111,15 @@ namespace ALTADOR.ALTADOR2.Configuration
     {
         OptionRetrievalHandler _optionRetrievalHandler;
         bool _usesNamedParameters;
-        internal SelectableAttribute(AttributeIds AttributeId, string QueryText, IDbConnection Connection)
+        internal SelectableAttribute(AttributeIds AttributeId, string QueryText, IDbConnection Connection) : base(AttributeId, QueryText, Connection)
         {
             _optionRetrievalHandler = new OptionRetrievalHandler(_command);
         }
-        internal SelectableAttribute(SelectableAttribute<Option> attribute) : base(attribute) { }
+        internal SelectableAttribute(SelectableAttribute<Option> attribute) : base(attribute)
+        {
+            _optionRetrievalHandler = attribute._optionRetrievalHandler;
+            _usesNamedParameters = attribute._usesNamedParameters;
+        }
         internal SelectableAttribute(SelectableAttribute<T> attribute) : base(attribute)
         {
             _optionRetrievalHandler = attribute._optionRetrievalHandler;
@@ -144,6 +148,7 @@ namespace ALTADOR.ALTADOR2.Configuration
             set
             {
                 _usesNamedParameters = value;
+                _optionRetrievalHandler.UsesNamedParameters = value;
             }
         }
         public override string ToString()
@@ -171,7 +176,7 @@ namespace ALTADOR.ALTADOR2.Configuration
                         object[] values = new object[rdr.FieldCount];
                         rdr.GetValues(values);
                         T item = new T();
-                        item.WrapToValue(values);
+                        item = item.WrapToValue(values);
                         TList.Add(item);
                     }
                     catch (Exception e)
@@ -213,7 +218,7 @@ namespace ALTADOR.ALTADOR2.Configuration
             p.Value = DBNull.Value;
 
             _selectedOptionHandler = new SelectedOptionHandler<T>(p);
-            _selectedOptionHandler.SelectedOptionChanged += SelectedOptionChanged.Invoke;
+            _selectedOptionHandler.SelectedOptionChanged += (sender, e) => OnSelectedOptionChanged(e);
         }
 
         internal Attribute(Attribute<Option> attribute)
@@ -221,6 +226,8 @@ namespace ALTADOR.ALTADOR2.Configuration
             _attributeId = attribute._attributeId;
             _connection = attribute._connection;
             _query = attribute._query;
+            _command = attribute._command;
+            _selectedOptionHandler = new SelectedOptionHandler<T>(attribute.Parameter);
         }
 
         internal Attribute(Attribute<T> attribute)
@@ -228,6 +235,8 @@ namespace ALTADOR.ALTADOR2.Configuration
             _attributeId = attribute._attributeId;
             _connection = attribute._connection;
             _query = attribute._query;
+            _command = attribute._command;
+            _selectedOptionHandler = attribute._selectedOptionHandler;
         }
 
         public AttributeIds AttributeId

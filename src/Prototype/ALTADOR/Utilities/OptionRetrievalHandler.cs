@@ -52,12 +52,9 @@ namespace ALTADOR.ALTADOR2.Configuration
      
                 _command.Parameters.Add(parameter);
             }
-            using (_command)
+            if (_command.Connection.State == ConnectionState.Open)
             {
-                if (_command.Connection.State == ConnectionState.Open)
-                {
-                    rdr = _command.ExecuteReader();
-                }
+                rdr = _command.ExecuteReader();
             }
             _command.Parameters.Clear();
             return rdr;
