@@ -30,17 +30,12 @@ namespace ALTADOR.Tests
         {
             Assert.Equal(ConnectionState.Open, _altador.State());
             Assert.Equal(new[] { "1 Globe", "2 Rotary", "9 Custom Globe", "10 Custom Rotary" }, Host.Rows(_altador.GetOptions(new Configuration(), Sizing.VALVE_TYPE)));
-            Assert.Equal(new[] { "1 Globe", "2 Rotary", "9 Custom Globe", "10 Custom Rotary" }, Host.Rows(OpenedSecond().GetOptions(new Configuration(), Sizing.VALVE_TYPE)));
-            Assert.True(_altador.CloseConnection());
-            Assert.Equal(ConnectionState.Closed, _altador.State());
-        }
-
-        // A second instance opened on the shared connection that is already open.
-        private static ucALTADOR OpenedSecond()
-        {
+            // A second instance on the shared connection, already open, loads its own stored queries.
             ucALTADOR second = new ucALTADOR();
             Assert.True(second.OpenConnection(Host.ConnectionString));
-            return second;
+            Assert.Equal(new[] { "1 Globe", "2 Rotary", "9 Custom Globe", "10 Custom Rotary" }, Host.Rows(second.GetOptions(new Configuration(), Sizing.VALVE_TYPE)));
+            Assert.True(_altador.CloseConnection());
+            Assert.Equal(ConnectionState.Closed, _altador.State());
         }
 
         [Fact]
