@@ -237,9 +237,9 @@ namespace ALTADOR
                 case Sizing.GS_2_PHASE_FLOW_RATE:
                 case Sizing.GS_STEAM_FLOW_RATE:
                     dbComm.CommandText = "ALTADOR_GS_UOM";
-                    DbParameter param6 = dbComm.CreateParameter();
-                    param6.Value = "Gas Flow Mass";
-                    dbComm.Parameters.Add(param6);
+                    DbParameter gasFlowMassParam = dbComm.CreateParameter();
+                    gasFlowMassParam.Value = "Gas Flow Mass";
+                    dbComm.Parameters.Add(gasFlowMassParam);
                     break;
                 case Sizing.GS_ACTUATOR_ACTION:
                     dbComm.CommandText = "ALTADOR_GS_ActuatorAction";
@@ -254,9 +254,9 @@ namespace ALTADOR
                 case Sizing.GS_CALIBRATION:
                 case Sizing.GS_PRESSURE:
                     dbComm.CommandText = "ALTADOR_GS_UOM";
-                    DbParameter param5 = dbComm.CreateParameter();
-                    param5.Value = "Pressure";
-                    dbComm.Parameters.Add(param5);
+                    DbParameter pressureParam = dbComm.CreateParameter();
+                    pressureParam.Value = "Pressure";
+                    dbComm.Parameters.Add(pressureParam);
                     break;
                 case Sizing.GS_FAIL_POSITION:
                     dbComm.CommandText = "ALTADOR_GS_FailPosition";
@@ -266,36 +266,36 @@ namespace ALTADOR
                     break;
                 case Sizing.GS_GAS_DENSITY:
                     dbComm.CommandText = "ALTADOR_GS_UOM";
-                    DbParameter param7 = dbComm.CreateParameter();
-                    param7.Value = "Density";
-                    dbComm.Parameters.Add(param7);
+                    DbParameter densityParam = dbComm.CreateParameter();
+                    densityParam.Value = "Density";
+                    dbComm.Parameters.Add(densityParam);
                     break;
                 case Sizing.GS_GAS_FLOW_RATE:
                     dbComm.CommandText = "ALTADOR_GS_UOM";
-                    DbParameter param8 = dbComm.CreateParameter();
-                    param8.Value = "Gas Flow";
-                    dbComm.Parameters.Add(param8);
+                    DbParameter gasFlowParam = dbComm.CreateParameter();
+                    gasFlowParam.Value = "Gas Flow";
+                    dbComm.Parameters.Add(gasFlowParam);
                     break;
                 case Sizing.GS_LEAKAGE_CLASS:
                     dbComm.CommandText = "ALTADOR_GS_LeakageClass";
                     break;
                 case Sizing.GS_LENGTH:
                     dbComm.CommandText = "ALTADOR_GS_UOM";
-                    DbParameter param3 = dbComm.CreateParameter();
-                    param3.Value = "Length";
-                    dbComm.Parameters.Add(param3);
+                    DbParameter lengthParam = dbComm.CreateParameter();
+                    lengthParam.Value = "Length";
+                    dbComm.Parameters.Add(lengthParam);
                     break;
                 case Sizing.GS_LIQUID_FLOW_RATE:
                     dbComm.CommandText = "ALTADOR_GS_UOM";
-                    DbParameter param9 = dbComm.CreateParameter();
-                    param9.Value = "Liquid Flow";
-                    dbComm.Parameters.Add(param9);
+                    DbParameter liquidFlowParam = dbComm.CreateParameter();
+                    liquidFlowParam.Value = "Liquid Flow";
+                    dbComm.Parameters.Add(liquidFlowParam);
                     break;
                 case Sizing.GS_LIQUID_VELOCITY:
                     dbComm.CommandText = "ALTADOR_GS_UOM";
-                    DbParameter param = dbComm.CreateParameter();
-                    param.Value = "Velocity";
-                    dbComm.Parameters.Add(param);
+                    DbParameter velocityParam = dbComm.CreateParameter();
+                    velocityParam.Value = "Velocity";
+                    dbComm.Parameters.Add(velocityParam);
                     break;
                 case Sizing.GS_MAX_CV:
                     dbComm.CommandText = "ALTADOR_GS_MaxCv";
@@ -333,9 +333,9 @@ namespace ALTADOR
                     break;
                 case Sizing.GS_TEMPERATURE:
                     dbComm.CommandText = "ALTADOR_GS_UOM";
-                    DbParameter param4 = dbComm.CreateParameter();
-                    param4.Value = "Temperature";
-                    dbComm.Parameters.Add(param4);
+                    DbParameter temperatureParam = dbComm.CreateParameter();
+                    temperatureParam.Value = "Temperature";
+                    dbComm.Parameters.Add(temperatureParam);
                     break;
                 case Sizing.GS_VALVE_END_CONNNECTION:
                     dbComm.CommandText = "ALTADOR_GS_ValveEndConnection";
@@ -2046,9 +2046,9 @@ namespace ALTADOR
             dbComm.CommandType = CommandType.StoredProcedure;
             dbComm.CommandText = "ALTADOR_Severity";
             dbComm.Parameters.Clear();
-            DbParameter param3 = dbComm.CreateParameter();
-            param3.Value = MessageNumber;
-            dbComm.Parameters.Add(param3);
+            DbParameter param = dbComm.CreateParameter();
+            param.Value = MessageNumber;
+            dbComm.Parameters.Add(param);
             return ToRecordset(dbComm);
         }
         public Recordset GetActuatorSizingData(IConfiguration Configuration)
