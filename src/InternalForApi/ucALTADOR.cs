@@ -29,7 +29,6 @@ namespace ALTADOR
         DbCommand dbComm = mnssConn.CreateCommand();
         IDictionary<string, string> dict = new Dictionary<string, string>();
         List<string> strList = new List<string>();
-        string queryText;
         DbDataReader dbReader;
         ADODB.Recordset rs;
         bool dictIsFull = false;
@@ -2251,7 +2250,7 @@ namespace ALTADOR
                 dt.Load(dbReader);
                 return dt;
             }
-            catch (DbException er)
+            catch (DbException)
             {
                 dt.Dispose();
                 return new DataTable();
@@ -2314,7 +2313,7 @@ namespace ALTADOR
                 dt.Load(dbReader);
                 return dt;
             }
-            catch (DbException er)
+            catch (DbException)
             {
                 dt.Dispose();
                 return new DataTable();
@@ -2885,8 +2884,7 @@ namespace ALTADOR
                     while (!RecordSet.EOF)
                     {
                         //VB6 PASSES BY VALUE FOR CONFIGURATION
-                        IConfiguration TempConfiguration = new Configuration();
-                        TempConfiguration = BaseConfiguration.Clone();
+                        IConfiguration TempConfiguration = BaseConfiguration.Clone();
                         Set(targetField, RecordSet.Fields[0].Value, TempConfiguration);
                         string TempIDName = "s" + targetField.TrimStart(new char[] { 'i' }).TrimEnd(new char[] { 'I', 'D' });
                         Set(TempIDName, RecordSet.Fields[1].Value, TempConfiguration);
@@ -2952,7 +2950,7 @@ namespace ALTADOR
                 DataTable dt = GetVFData(aoQueryInput.iValveModelID, asTargetField, aoQueryInput, dataConn);
                 try
                 {
-                    if (dt != null && dt.Rows.Count > 0)                               //4a  some good valves, so build result values
+                    if (dt != null && dt.Rows.Count > 0)                               //    some good valves, so build result values
                     {
                         asIDArrayString = "";                                          //        (thown in this value for debug feedback)
                         viResults = new int[dt.Rows.Count];                            //
@@ -2971,7 +2969,7 @@ namespace ALTADOR
                     dt.Dispose();
                 }
             }
-            catch (Exception er)
+            catch (Exception)
             {
                 viResults = new int[0];
             }
