@@ -7,26 +7,17 @@ namespace ALTADOR.ALTADOR2.Configuration
     {
         public StringAttribute TubingMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.TubingMatl];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.TubingMatl]);
         }
 
         public StringAttribute FittingType()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.FittingType];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.FittingType]);
         }
 
         public StringAttribute FittingSize()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.FittingSize];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.FittingSize]);
         }
 
         public Tubing(DbProviderFactory factory, String ConnectionString) : base(factory, ConnectionString)

@@ -9,643 +9,403 @@ namespace ALTADOR.ALTADOR2.Configuration
     {
         public StringAttribute ApplicationType()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.ApplicationType];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.ApplicationType]);
         }
 
         public StringAttribute BackupRingMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.BackupRingMatl];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.BackupRingMatl]);
         }
 
         public MaterialAttribute BalanceSealMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.BalanceSealMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.BalanceSealMatl]);
         }
 
         public MaterialAttribute BellowsMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.BellowsMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.BellowsMatl]);
         }
 
         public MaterialAttribute BodyGasketMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.BodyGasketMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.BodyGasketMatl]);
         }
 
         public MaterialAttribute BodyNutMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.BodyNutMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.BodyNutMatl]);
         }
 
         public MaterialAttribute BodyStudMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.BodyStudMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.BodyStudMatl]);
         }
 
         public MaterialAttribute BonnetFlangeMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.BonnetFlangeMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.BonnetFlangeMatl]);
         }
 
         public MaterialAttribute BonnetMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.BonnetMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.BonnetMatl]);
         }
 
         public MaterialAttribute BonnetScrewMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.BonnetScrewMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.BonnetScrewMatl]);
         }
 
         public StringAttribute BonnetType()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.BonnetType];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.BonnetType]);
         }
 
 
         public MaterialAttribute BushingMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.BushingMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.BushingMatl]);
         }
 
         public MaterialAttribute CageMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.CageMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.CageMatl]);
         }
 
         public StringAttribute Construction()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.Construction];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.Construction]);
         }
 
         public MaterialAttribute DiskSpringMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.DiskSpringMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.DiskSpringMatl]);
         }
 
         public StringAttribute EndConn()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.EndConn];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.EndConn]);
         }
 
         public MaterialAttribute EndFlangeMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.EndFlangeMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.EndFlangeMatl]);
         }
 
         public MaterialAttribute ExtensionBonnetMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.ExtensionBonnetMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.ExtensionBonnetMatl]);
         }
 
         public MaterialAttribute ExtensionBonnetNutMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.ExtensionBonnetNutMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.ExtensionBonnetNutMatl]);
         }
 
         public MaterialAttribute ExtensionBonnetPlugMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.ExtensionBonnetPlugMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.ExtensionBonnetPlugMatl]);
         }
 
         public MaterialAttribute ExtensionBonnetStudMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.ExtensionBonnetStudMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.ExtensionBonnetStudMatl]);
         }
 
         public MaterialAttribute FlangeScrewMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.FlangeScrewMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.FlangeScrewMatl]);
         }
 
         public MaterialAttribute FlatConSpringMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.FlatConSpringMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.FlatConSpringMatl]);
         }
 
         public MaterialAttribute FlatWasherMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.FlatWasherMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.FlatWasherMatl]);
         }
 
         public StringAttribute FlowDirection()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.FlowDirection];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.FlowDirection]);
         }
 
         public StringAttribute FluidName()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.FluidName];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.FluidName]);
         }
 
         public StringAttribute FluidListType()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.FluidListType];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.FluidListType]);
         }
 
         public StringAttribute FluidType()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.FluidType];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.FluidType]);
         }
 
         public SizeAttribute InletPipeSize()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.InletPipeSize];
-
-            SizeAttribute returnAttribute = new SizeAttribute(attribute);
-            return returnAttribute;
+            return new SizeAttribute(_attributes[AttributeIds.InletPipeSize]);
         }
 
         public StringAttribute InletPipeSchedule()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.InletPipeSchedule];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.InletPipeSchedule]);
         }
 
         public SizeAttribute OutletPipeSize()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.OutletPipeSize];
-
-            SizeAttribute returnAttribute = new SizeAttribute(attribute);
-            return returnAttribute;
+            return new SizeAttribute(_attributes[AttributeIds.OutletPipeSize]);
         }
 
         public StringAttribute OutletPipeSchedule()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.OutletPipeSchedule];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.OutletPipeSchedule]);
         }
 
         public StringAttribute Language()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.Language];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.Language]);
         }
 
         public StringAttribute LeakageClass()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.LeakageClass];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.LeakageClass]);
         }
 
         public StringAttribute LubeGrease()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.LubeGrease];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.LubeGrease]);
         }
 
         public StringAttribute LubeHole()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.LubeHole];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.LubeHole]);
         }
 
         public StringAttribute MaxCv()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.MaxCv];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.MaxCv]);
         }
 
         public MaterialAttribute MetalSealMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.MetalSealMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.MetalSealMatl]);
         }
 
         public MaterialAttribute MetalSeatGasketMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.MetalSeatGasketMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.MetalSeatGasketMatl]);
         }
 
         public MaterialAttribute PackingBoxRingMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.PackingBoxRingMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.PackingBoxRingMatl]);
         }
 
         public MaterialAttribute PackingFlangeMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.PackingFlangeMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.PackingFlangeMatl]);
         }
 
         public MaterialAttribute PackingFlangeNutMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.PackingFlangeNutMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.PackingFlangeNutMatl]);
         }
 
         public MaterialAttribute PackingFlangeStudMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.PackingFlangeStudMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.PackingFlangeStudMatl]);
         }
 
         public MaterialAttribute PackingFollowerMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.PackingFollowerMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.PackingFollowerMatl]);
         }
 
         public MaterialAttribute PackingMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.PackingMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.PackingMatl]);
         }
 
         public MaterialAttribute PackingOringMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.PackingOringMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.PackingOringMatl]);
         }
 
         public MaterialAttribute PackingSpacerMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.PackingSpacerMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.PackingSpacerMatl]);
         }
 
         public MaterialAttribute PinMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.PinMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.PinMatl]);
         }
 
         public MaterialAttribute PinShaftGasketMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.PinShaftGasketMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.PinShaftGasketMatl]);
         }
 
         public MaterialAttribute PinShaftMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.PinShaftMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.PinShaftMatl]);
         }
 
         public MaterialAttribute PlugMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.PlugMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.PlugMatl]);
         }
 
         public StringAttribute PlugType()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.PlugType];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.PlugType]);
         }
 
         public MaterialAttribute RadialSealMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.RadialSealMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.RadialSealMatl]);
         }
 
         public StringAttribute RatedCv()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.RatedCv];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.RatedCv]);
         }
 
         public StringAttribute Rating()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.Rating];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.Rating]);
         }
 
         public StringAttribute RatingSystem()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.RatingSystem];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.RatingSystem]);
         }
 
         public MaterialAttribute RetainerScrewMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.RetainerScrewMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.RetainerScrewMatl]);
         }
 
         public MaterialAttribute RetainerWasherMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.RetainerWasherMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.RetainerWasherMatl]);
         }
 
         public MaterialAttribute RetainingRingMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.RetainingRingMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.RetainingRingMatl]);
         }
 
         public MaterialAttribute SafetyPinMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.SafetyPinMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.SafetyPinMatl]);
         }
 
         public MaterialAttribute SealRetainerMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.SealRetainerMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.SealRetainerMatl]);
         }
 
         public MaterialAttribute SeatMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.SeatMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.SeatMatl]);
         }
 
         public MaterialAttribute SeatRingGasketMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.SeatRingGasketMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.SeatRingGasketMatl]);
         }
 
         public StringAttribute SeatRingType()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.SeatRingType];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.SeatRingType]);
         }
 
         public MaterialAttribute SeatSupportRingMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.SeatSupportRingMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.SeatSupportRingMatl]);
         }
 
         public MaterialAttribute SpacerTubeMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.SpacerTubeMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.SpacerTubeMatl]);
         }
 
         public StringAttribute SpudSize()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.SpudSize];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.SpudSize]);
         }
 
         public MaterialAttribute StackMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.StackMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.StackMatl]);
         }
 
         public MaterialAttribute StemMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.StemMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.StemMatl]);
         }
 
         public StringAttribute StemSize()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.StemSize];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.StemSize]);
         }
 
         public StringAttribute Travel()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.Travel];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.Travel]);
         }
 
         public StringAttribute TrimType()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.TrimType];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.TrimType]);
         }
 
         public MaterialAttribute ValveBodyMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.ValveBodyMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.ValveBodyMatl]);
         }
 
         public SizeAttribute ValveInletSize()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.ValveInletSize];
-
-            SizeAttribute returnAttribute = new SizeAttribute(attribute);
-            return returnAttribute;
+            return new SizeAttribute(_attributes[AttributeIds.ValveInletSize]);
         }
 
         public StringAttribute ValveModel()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.ValveModel];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.ValveModel]);
         }
 
         public SizeAttribute ValveOutletSize()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.ValveOutletSize];
-
-            SizeAttribute returnAttribute = new SizeAttribute(attribute);
-            return returnAttribute;
+            return new SizeAttribute(_attributes[AttributeIds.ValveOutletSize]);
         }
 
         public SizeAttribute ValveSize()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.ValveSize];
-
-            SizeAttribute returnAttribute = new SizeAttribute(attribute);
-            return returnAttribute;
+            return new SizeAttribute(_attributes[AttributeIds.ValveSize]);
         }
 
         public StringAttribute ValveType()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.ValveType];
-
-            StringAttribute returnAttribute = new StringAttribute(attribute);
-            return returnAttribute;
+            return new StringAttribute(_attributes[AttributeIds.ValveType]);
         }
 
         public MaterialAttribute WaveSpringMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.WaveSpringMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.WaveSpringMatl]);
         }
 
         public MaterialAttribute WiperSpringMatl()
         {
-            SelectableAttribute attribute = _attributes[AttributeIds.WiperSpringMatl];
-
-            MaterialAttribute returnAttribute = new MaterialAttribute(attribute);
-            return returnAttribute;
+            return new MaterialAttribute(_attributes[AttributeIds.WiperSpringMatl]);
         }
 
         public Valve(DbProviderFactory factory, String ConnectionString)

@@ -37,326 +37,182 @@ namespace ALTADOR.ALTADOR2.Configuration
 
         public StringAttribute Language()
         {
-            SelectableAttribute t = _attributes[AttributeIds.Language];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.Language]);
         }
 
         public StringAttribute GS_DisplayOption()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_DisplayOption];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_DisplayOption]);
         }
 
         public StringAttribute GSValveType()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GSValveType];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GSValveType]);
         }
 
         public StringAttribute GS_PositionerAction()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerAction];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerAction]);
         }
 
         public StringAttribute GS_PositionerAgency()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerAgency];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerAgency]);
         }
 
         public StringAttribute GS_PositionerAirConnection()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerAirConnection];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerAirConnection]);
         }
 
         public StringAttribute GS_PositionerAirset()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerAirset];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerAirset]);
         }
 
         public StringAttribute GS_PositionerAirsetGauge()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerAirsetGauge];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerAirsetGauge]);
         }
 
         public StringAttribute GS_PositionerApproval()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerApproval];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerApproval]);
         }
 
         public StringAttribute GS_PositionerApprovalDesc()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerApprovalDesc];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerApprovalDesc]);
         }
 
         public StringAttribute GS_PositionerApprovalNote()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerApprovalNote];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerApprovalNote]);
         }
 
         public StringAttribute GS_PositionerCaseMatl()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerCaseMatl];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerCaseMatl]);
         }
 
         public StringAttribute GS_PositionerController()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerController];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerController]);
         }
 
         public StringAttribute GS_PositionerDiagnostics()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerDiagnostics];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerDiagnostics]);
         }
 
         public StringAttribute GS_PositionerDoubleActing()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerDoubleActing];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerDoubleActing]);
         }
 
         public StringAttribute GS_PositionerElectricalConnection()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerElectricalConnection];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerElectricalConnection]);
         }
 
         public StringAttribute GS_PositionerEnclosureRating()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerEnclosureRating];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerEnclosureRating]);
         }
 
         public StringAttribute GS_PositionerEpoxyCoating()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerEpoxyCoating];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerEpoxyCoating]);
         }
 
         public StringAttribute GS_PositionerFirmware()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerFirmware];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerFirmware]);
         }
 
         public StringAttribute GS_PositionerGauge()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerGauge];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerGauge]);
         }
 
         public StringAttribute GS_PositionerGaugeInternals()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerGaugeInternals];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerGaugeInternals]);
         }
 
         public StringAttribute GS_PositionerInputSignal()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerInputSignal];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerInputSignal]);
         }
 
         public StringAttribute GS_PositionerIntegratedMagnet()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerIntegratedMagnet];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerIntegratedMagnet]);
         }
 
         public StringAttribute GS_PositionerInternalMatl()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerInternalMatl];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerInternalMatl]);
         }
 
         public StringAttribute GS_PositionerLightningProtection()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerLightningProtection];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerLightningProtection]);
         }
 
         public StringAttribute GS_PositionerModel()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerModel];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerModel]);
         }
 
         public StringAttribute GS_PositionerMountingKit()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerMountingKit];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerMountingKit]);
         }
 
         public StringAttribute GS_PositionerOffshoreService()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerOffshoreService];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerOffshoreService]);
         }
 
         public StringAttribute GS_PositionerPneumatics()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerPneumatics];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerPneumatics]);
         }
 
         public StringAttribute GS_PositionerRange()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerRange];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerRange]);
         }
 
         public StringAttribute GS_PositionerRemoteMount()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerRemoteMount];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerRemoteMount]);
         }
 
         public StringAttribute GS_PositionerSunshade()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerSunshade];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerSunshade]);
         }
 
         public StringAttribute GS_PositionerSwitch()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerSwitch];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerSwitch]);
         }
 
         public StringAttribute GS_PositionerTightShutoff()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerTightShutoff];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerTightShutoff]);
         }
 
         public StringAttribute GS_PositionerTropicalization()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerTropicalization];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerTropicalization]);
         }
 
         public StringAttribute GS_PositionerType()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerType];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerType]);
         }
 
         #region HELPERS

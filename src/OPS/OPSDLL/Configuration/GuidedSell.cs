@@ -206,191 +206,107 @@ namespace ALTADOR.ALTADOR2.Configuration
         #region Methods
         public StringAttribute GSValveType()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GSValveType];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GSValveType]);
         }
 
         public StringAttribute ApplicationType()
         {
-            SelectableAttribute t = _attributes[AttributeIds.ApplicationType];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.ApplicationType]);
         }
 
         public StringAttribute GS_Solutions()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_Solutions];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_Solutions]);
         }
 
         public StringAttribute FluidType()
         {
-            SelectableAttribute t = _attributes[AttributeIds.FluidType];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.FluidType]);
         }
 
         public StringAttribute GSValveRating()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GSValveRating];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GSValveRating]);
         }
 
         public StringAttribute GSLeakageClassPref()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GSLeakageClassPref];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GSLeakageClassPref]);
         }
 
         public StringAttribute GSFailPosition()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GSFailPosition];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GSFailPosition]);
         }
 
         public StringAttribute GSPackingGroup()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GSPackingGroup];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GSPackingGroup]);
         }
 
         public StringAttribute GSTrimCharacteristic()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GSTrimCharacteristic];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GSTrimCharacteristic]);
         }
 
         public StringAttribute GSThreewayService()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GSThreewayService];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GSThreewayService]);
         }
 
         public StringAttribute GSRatingSystem()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GSRatingSystem];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GSRatingSystem]);
         }
 
         public StringAttribute GSGenBodyMatl()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GSGenBodyMatl];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GSGenBodyMatl]);
         }
 
         public StringAttribute GSGenEndConn()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GSGenEndConn];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GSGenEndConn]);
         }
 
         public SizeAttribute InletPipeSize()
         {
-            SelectableAttribute t = _attributes[AttributeIds.InletPipeSize];
-
-            SizeAttribute eTemp = new SizeAttribute(t);
-
-            return eTemp;
+            return new SizeAttribute(_attributes[AttributeIds.InletPipeSize]);
         }
 
         public StringAttribute InletPipeSchedule()
         {
-            SelectableAttribute t = _attributes[AttributeIds.InletPipeSchedule];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.InletPipeSchedule]);
         }
 
         public SizeAttribute OutletPipeSize()
         {
-            SelectableAttribute t = _attributes[AttributeIds.OutletPipeSize];
-
-            SizeAttribute eTemp = new SizeAttribute(t);
-
-            return eTemp;
+            return new SizeAttribute(_attributes[AttributeIds.OutletPipeSize]);
         }
 
         public StringAttribute OutletPipeSchedule()
         {
-            SelectableAttribute t = _attributes[AttributeIds.OutletPipeSchedule];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.OutletPipeSchedule]);
         }
 
         public StringAttribute Language()
         {
-            SelectableAttribute t = _attributes[AttributeIds.Language];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.Language]);
         }
 
         public StringAttribute TrimType()
         {
-            SelectableAttribute t = _attributes[AttributeIds.TrimType];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.TrimType]);
         }   
 
         public StringAttribute GS_PositionerElectricalConnection()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerElectricalConnection];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerElectricalConnection]);
         }
 
         public StringAttribute GS_PositionerIntegratedMagnet()
         {
-            SelectableAttribute t = _attributes[AttributeIds.GS_PositionerIntegratedMagnet];
-
-            StringAttribute eTemp = new StringAttribute(t);
-
-            return eTemp;
+            return new StringAttribute(_attributes[AttributeIds.GS_PositionerIntegratedMagnet]);
         }
 
         /// <summary>

@@ -27,141 +27,95 @@ namespace ALTADOR.ALTADOR2.Configuration
         }
         public StringAttribute ActuatorAdjustableOption()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorAdjustableOption];
-            StringAttribute actuatorAdjustableOption = new StringAttribute(temp);
-            return actuatorAdjustableOption;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorAdjustableOption]);
         }
         public StringAttribute ActuatorAirAction()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorAirAction];
-            StringAttribute actuatorAirAction = new StringAttribute(temp);
-            return actuatorAirAction;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorAirAction]);
         }
         public StringAttribute ActuatorCylinderTubeMatl()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorCylinderTubeMatl];
-            StringAttribute actuatorCylinderTubeMatl = new StringAttribute(temp);
-            return actuatorCylinderTubeMatl;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorCylinderTubeMatl]);
         }
         public StringAttribute ActuatorDiaphragmMatl()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorDiaphragmMatl];
-            StringAttribute actuatorDiaphragmMatl = new StringAttribute(temp);
-            return actuatorDiaphragmMatl;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorDiaphragmMatl]);
         }
         public StringAttribute ActuatorFailPosition()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorFailPosition];
-            StringAttribute actuatorFailPosition = new StringAttribute(temp);
-            return actuatorFailPosition;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorFailPosition]);
         }
         public StringAttribute ActuatorHandwheel()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorHandwheel];
-            StringAttribute actuatorHandwheel = new StringAttribute(temp);
-            return actuatorHandwheel;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorHandwheel]);
         }
         public StringAttribute ActuatorLimitStopClosed()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorLimitStopClosed];
-            StringAttribute actuatorLimitStopClosed = new StringAttribute(temp);
-            return actuatorLimitStopClosed;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorLimitStopClosed]);
         }
         public StringAttribute ActuatorLimitStopOpen()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorLimitStopOpen];
-            StringAttribute actuatorLimitStopOpen = new StringAttribute(temp);
-            return actuatorLimitStopOpen;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorLimitStopOpen]);
         }
         public StringAttribute ActuatorModel()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorModel];
-            StringAttribute actuatorModel = new StringAttribute(temp);
-            return actuatorModel;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorModel]);
         }
         public StringAttribute ActuatorMtgPosition()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorMtgPosition];
-            StringAttribute actuatorMtgPosition = new StringAttribute(temp);
-            return actuatorMtgPosition;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorMtgPosition]);
         }
         public StringAttribute ActuatorSpringRange()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorSpringRange];
-            StringAttribute actuatorSpringRange = new StringAttribute(temp);
-            return actuatorSpringRange;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorSpringRange]);
         }
         public StringAttribute ActuatorTravelTimeOption()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorTravelTimeOption];
-            StringAttribute actuatorTravelTimeOption = new StringAttribute(temp);
-            return actuatorTravelTimeOption;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorTravelTimeOption]);
         }
         public StringAttribute ActuatorType()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorType];
-            StringAttribute actuatorType = new StringAttribute(temp);
-            return actuatorType;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorType]);
         }
         public StringAttribute ActuatorVolumeTankMatl()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorVolumeTankMatl];
-            StringAttribute actuatorVolumeTankMatl = new StringAttribute(temp);
-            return actuatorVolumeTankMatl;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorVolumeTankMatl]);
         }
         public StringAttribute ActuatorVolumeTankSize()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorVolumeTankSize];
-            StringAttribute actuatorVolumeTankSize = new StringAttribute(temp);
-            return actuatorVolumeTankSize;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorVolumeTankSize]);
         }
         public StringAttribute ActuatorYokeMatl()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ActuatorYokeMatl];
-            StringAttribute actuatorYokeMatl = new StringAttribute(temp);
-            return actuatorYokeMatl;
+            return new StringAttribute(_attributes[AttributeIds.ActuatorYokeMatl]);
         }
         public StringAttribute ActuatorTravel()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.Travel];
-            StringAttribute actuatorTravel= new StringAttribute(temp);
-            return actuatorTravel;
+            return new StringAttribute(_attributes[AttributeIds.Travel]);
         }
         public StringAttribute ActuatorStemSize()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.StemSize];
-            StringAttribute actuatorStemSize = new StringAttribute(temp);
-            return actuatorStemSize;
+            return new StringAttribute(_attributes[AttributeIds.StemSize]);
         }
         public StringAttribute ActuatorSpudSize()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.SpudSize];
-            StringAttribute actuatorSpudSize = new StringAttribute(temp);
-            return actuatorSpudSize;
+            return new StringAttribute(_attributes[AttributeIds.SpudSize]);
         }
         public StringAttribute ValveModel()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ValveModel];
-            StringAttribute valveModel = new StringAttribute(temp);
-            return valveModel;
+            return new StringAttribute(_attributes[AttributeIds.ValveModel]);
         }
         public StringAttribute TrimType()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.TrimType];
-            StringAttribute trimType = new StringAttribute(temp);
-            return trimType;
+            return new StringAttribute(_attributes[AttributeIds.TrimType]);
         }
         public StringAttribute EndConn()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.EndConn];
-            StringAttribute endConn = new StringAttribute(temp);
-            return endConn;
+            return new StringAttribute(_attributes[AttributeIds.EndConn]);
         }
         public StringAttribute ValveSize()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ValveSize];
-            StringAttribute valveSize = new StringAttribute(temp);
-            return valveSize;
+            return new StringAttribute(_attributes[AttributeIds.ValveSize]);
         }
         private void SetNamedParameters()
         {

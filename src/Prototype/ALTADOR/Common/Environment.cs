@@ -35,57 +35,39 @@ namespace ALTADOR.ALTADOR2.Configuration
 
         public SizeAttribute InletPipeSize()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.InletPipeSize];
-            SizeAttribute inletPipeSize = new SizeAttribute(temp);
-            return inletPipeSize;
+            return new SizeAttribute(_attributes[AttributeIds.InletPipeSize]);
         }
         public StringAttribute InletPipeSchedule()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.InletPipeSchedule];
-            StringAttribute inletPipeSchedule = new StringAttribute(temp);
-            return inletPipeSchedule;
+            return new StringAttribute(_attributes[AttributeIds.InletPipeSchedule]);
         }
         public SizeAttribute OutletPipeSize()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.OutletPipeSize];
-            SizeAttribute outletPipeSize = new SizeAttribute(temp);
-            return outletPipeSize;
+            return new SizeAttribute(_attributes[AttributeIds.OutletPipeSize]);
         }
         public StringAttribute OutletPipeSchedule()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.OutletPipeSchedule];
-            StringAttribute outletPipeSchedule = new StringAttribute(temp);
-            return outletPipeSchedule;
+            return new StringAttribute(_attributes[AttributeIds.OutletPipeSchedule]);
         }
         public StringAttribute Language()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.Language];
-            StringAttribute language = new StringAttribute(temp);
-            return language;
+            return new StringAttribute(_attributes[AttributeIds.Language]);
         }
         public StringAttribute ApplicationType()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.ApplicationType];
-            StringAttribute applicationType = new StringAttribute(temp);
-            return applicationType;
+            return new StringAttribute(_attributes[AttributeIds.ApplicationType]);
         }
         public StringAttribute FluidListType()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.FluidListType];
-            StringAttribute fluidListType = new StringAttribute(temp);
-            return fluidListType;
+            return new StringAttribute(_attributes[AttributeIds.FluidListType]);
         }
         public StringAttribute FluidName()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.FluidName];
-            StringAttribute fluidName = new StringAttribute(temp);
-            return fluidName;
+            return new StringAttribute(_attributes[AttributeIds.FluidName]);
         }
         public StringAttribute FluidType()
         {
-            SelectableAttribute temp = _attributes[AttributeIds.FluidType];
-            StringAttribute fluidType = new StringAttribute(temp);
-            return fluidType;
+            return new StringAttribute(_attributes[AttributeIds.FluidType]);
         }
     }
 }
