@@ -340,26 +340,26 @@ namespace ALTADOR.ALTADOR2.Configuration
                         v.ValveModel().SelectedValue = so;
 
                         id = Convert.ToInt32(reader.GetValue(4));
-                        double d1 = Convert.ToDouble(reader.GetValue(5));
-                        double d2 = Convert.ToDouble(reader.GetValue(6));
-                        SizeOption so2;
+                        double size = Convert.ToDouble(reader.GetValue(5));
+                        double size2 = Convert.ToDouble(reader.GetValue(6));
+                        SizeOption sizeOption;
 
-                        so2 = new SizeOption(id, d1, d2);
-                        v.ValveInletSize().SelectedValue = so2;
+                        sizeOption = new SizeOption(id, size, size2);
+                        v.ValveInletSize().SelectedValue = sizeOption;
 
                         id = Convert.ToInt32(reader.GetValue(7));
-                        d1 = Convert.ToDouble(reader.GetValue(8));
-                        d2 = Convert.ToDouble(reader.GetValue(9));
+                        size = Convert.ToDouble(reader.GetValue(8));
+                        size2 = Convert.ToDouble(reader.GetValue(9));
 
-                        so2 = new SizeOption(id, d1, d2);
-                        v.ValveSize().SelectedValue = so2;
+                        sizeOption = new SizeOption(id, size, size2);
+                        v.ValveSize().SelectedValue = sizeOption;
 
                         id = Convert.ToInt32(reader.GetValue(10));
-                        d1 = Convert.ToDouble(reader.GetValue(11));
-                        d2 = Convert.ToDouble(reader.GetValue(12));
+                        size = Convert.ToDouble(reader.GetValue(11));
+                        size2 = Convert.ToDouble(reader.GetValue(12));
 
-                        so2 = new SizeOption(id, d1, d2);
-                        v.ValveOutletSize().SelectedValue = so2;
+                        sizeOption = new SizeOption(id, size, size2);
+                        v.ValveOutletSize().SelectedValue = sizeOption;
 
                         id = Convert.ToInt32(reader.GetValue(13));
                         option = reader.GetValue(14).ToString();
