@@ -13,10 +13,10 @@ namespace ALTADOR.ALTADOR2.Configuration
         protected virtual void CopyTo(AConfiguration configuration)
         {
             configuration._connection = _connection;
-            foreach (SelectableAttribute valve in Attributes)
+            foreach (SelectableAttribute attribute in Attributes)
             {
-                SelectableAttribute vCopy = Clone(valve);
-                configuration._attributes[vCopy.AttributeId] = vCopy;
+                SelectableAttribute attributeCopy = Clone(attribute);
+                configuration._attributes[attributeCopy.AttributeId] = attributeCopy;
             }
         }
         internal IDictionary<AttributeIds, SelectableAttribute> _attributes = new Dictionary<AttributeIds, SelectableAttribute>();
@@ -70,25 +70,25 @@ namespace ALTADOR.ALTADOR2.Configuration
         {
             while (reader.Read())
             {
-                AttributeIds id_i = (AttributeIds)reader.GetValue(reader.GetOrdinal("ATTRIBUTE_ID"));
-                AttributeIds id_d = (AttributeIds)reader.GetValue(reader.GetOrdinal("DEPENDENCY_ID"));
+                AttributeIds attributeId = (AttributeIds)reader.GetValue(reader.GetOrdinal("ATTRIBUTE_ID"));
+                AttributeIds dependencyId = (AttributeIds)reader.GetValue(reader.GetOrdinal("DEPENDENCY_ID"));
 
-                SelectableAttribute a = _attributes[id_i];
+                SelectableAttribute attribute = _attributes[attributeId];
      
                 
-                if (_attributes.ContainsKey(id_d))
+                if (_attributes.ContainsKey(dependencyId))
                 {
-                    SelectableAttribute d = _attributes[id_d];
-                    if (d == a)
+                    SelectableAttribute dependency = _attributes[dependencyId];
+                    if (dependency == attribute)
                     {
-                        throw new Exception("An attribute cannot be dependent on itself. Check the dependencies of " + a.ToString());
+                        throw new Exception("An attribute cannot be dependent on itself. Check the dependencies of " + attribute.ToString());
                     }
-                    if (d != null)
+                    if (dependency != null)
                     {
-                        if (d.AttributeId != 0)
+                        if (dependency.AttributeId != AttributeIds.None)
                         {
 
-                            a.DependencyCollection.Add(d.Parameter);
+                            attribute.DependencyCollection.Add(dependency.Parameter);
                         }
                     }
                     

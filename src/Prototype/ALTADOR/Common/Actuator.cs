@@ -120,9 +120,9 @@ namespace ALTADOR.ALTADOR2.Configuration
         private void SetNamedParameters()
         {
             IList<AttributeIds> NamedParameters = new List<AttributeIds> { AttributeIds.ActuatorAdjustableOption, AttributeIds.ActuatorAirAction, AttributeIds.ActuatorCylinderTubeMatl, AttributeIds.ActuatorDiaphragmMatl, AttributeIds.ActuatorFailPosition, AttributeIds.ActuatorHandwheel, AttributeIds.ActuatorLimitStopClosed, AttributeIds.ActuatorLimitStopOpen, AttributeIds.ActuatorModel, AttributeIds.ActuatorMtgPosition, AttributeIds.ActuatorSpringRange, AttributeIds.SpudSize, AttributeIds.StemSize, AttributeIds.Travel, AttributeIds.ActuatorTravelTimeOption, AttributeIds.ActuatorType, AttributeIds.ActuatorVolumeTankMatl, AttributeIds.ActuatorYokeMatl };
-            foreach (AttributeIds _value in NamedParameters)
+            foreach (AttributeIds id in NamedParameters)
             {
-               _attributes[_value].UsesNamedParameters = true;
+               _attributes[id].UsesNamedParameters = true;
             }
         
         }

@@ -25,9 +25,9 @@ namespace ALTADOR.ALTADOR2.Configuration
         private void SetNamedParameters()
         {
             IList<AttributeIds> NamedParameters = new List<AttributeIds>();
-            foreach (AttributeIds _atValue in NamedParameters)
+            foreach (AttributeIds id in NamedParameters)
             {
-                _attributes[_atValue].UsesNamedParameters = true;
+                _attributes[id].UsesNamedParameters = true;
             }
 
         }
