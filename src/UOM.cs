@@ -59,12 +59,6 @@ namespace ALTADOR {
             try {
                 if ( !reader.IsClosed ) {
 
-                    Object[] _column = new Object[reader.FieldCount];
-                    for ( int i = 0; i < reader.FieldCount; i++ ) {
-                        _column[i] = reader.GetName(i);
-                    }
-
-
                     while ( reader.Read() ) {
                         StringOption _value = new StringOption();
 
