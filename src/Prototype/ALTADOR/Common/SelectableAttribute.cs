@@ -8,7 +8,7 @@ namespace ALTADOR.ALTADOR2.Configuration
     {
         OptionRetrievalHandler _optionRetrievalHandler;
         bool _usesNamedParameters;
-        private readonly List<Option> TList = new List<Option>();
+        private readonly List<Option> _options = new List<Option>();
         public event EventHandler OptionsUpdated;
         internal SelectableAttribute(AttributeIds AttributeId, string QueryText, IDbConnection Connection) : base(AttributeId, QueryText, Connection) 
         {
@@ -65,7 +65,7 @@ namespace ALTADOR.ALTADOR2.Configuration
         public void UpdateOptions()
         {
             IDataReader rdr = RunReader();
-            TList.Clear();
+            _options.Clear();
             if (!rdr.IsClosed)
             {
                 while (rdr.Read())
@@ -82,13 +82,13 @@ namespace ALTADOR.ALTADOR2.Configuration
                                 values[j-1] = rdr.GetValue(j);
                             }
                             option.Value = values;
-                            TList.Add(option);
+                            _options.Add(option);
                         }
                         else
                         {
                             Option option = new Option();
                             option.Id = Convert.ToInt32(rdr.GetValue(0));
-                            TList.Add(option);
+                            _options.Add(option);
                         }
             
                     }
@@ -104,7 +104,7 @@ namespace ALTADOR.ALTADOR2.Configuration
         }
         public Option[] GetOptions()
         {
-            return TList.ToArray<Option>();
+            return _options.ToArray<Option>();
         }
     }
     public class SelectableAttribute<T> : Attribute<T>, ISelectableAttribute<T> where T : IConvertible<T>, IId, new()
@@ -153,8 +153,7 @@ namespace ALTADOR.ALTADOR2.Configuration
         }
         public override string ToString()
         {
-            AttributeIds a = _attributeId;
-            return a.ToString();
+            return _attributeId.ToString();
         }
 
         protected IDataReader RunReader()
@@ -163,10 +162,9 @@ namespace ALTADOR.ALTADOR2.Configuration
         }
         public T[] GetOptions()
         {
-            List<T> TList = new List<T>();
+            List<T> options = new List<T>();
 
             IDataReader rdr = RunReader();
-            TList.Clear();
             if (!rdr.IsClosed)
             {
                 while (rdr.Read())
@@ -177,7 +175,7 @@ namespace ALTADOR.ALTADOR2.Configuration
                         rdr.GetValues(values);
                         T item = new T();
                         item = item.WrapToValue(values);
-                        TList.Add(item);
+                        options.Add(item);
                     }
                     catch (Exception e)
                     {
@@ -187,7 +185,7 @@ namespace ALTADOR.ALTADOR2.Configuration
                 }
                 rdr.Close();
             }
-            return TList.ToArray<T>();
+            return options.ToArray<T>();
 
         }
     }
@@ -276,8 +274,7 @@ namespace ALTADOR.ALTADOR2.Configuration
         }
         public override string ToString()
         {
-            AttributeIds a = _attributeId;
-            return a.ToString();
+            return _attributeId.ToString();
         }
 
         protected virtual void OnSelectedOptionChanged(EventArgs e)

@@ -61,9 +61,7 @@ namespace ALTADOR.ALTADOR2.Configuration
         }
         private string PreparedStatement()
         {
-            string ParameterizedQuery = "";
-            ParameterizedQuery += PrepareParameterStatement();
-            return ParameterizedQuery += _query;
+            return PrepareParameterStatement() + _query;
         
         }
         private string PrepareParameterStatement()
