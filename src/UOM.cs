@@ -75,6 +75,8 @@ namespace ALTADOR {
             }
             catch ( Exception e ) {
                 Console.WriteLine("{0}\n{1}", e.Message, e.StackTrace);
+                reader.Close();
+                throw;
             }
 
             return _list.ToArray();

@@ -2876,7 +2876,7 @@ namespace ALTADOR
         {
             List<IConfiguration> newConfigs = new List<IConfiguration>();
             FieldInfo field = BaseConfiguration.GetType().GetField(targetField);
-            if (!(RecordSet == null || field == null))
+            if (!(field == null || (RecordSet == null && field.GetValue(BaseConfiguration).Equals(-9999))))
             {
                 if (field.GetValue(BaseConfiguration).Equals(-9999))
                 {
@@ -2971,7 +2971,7 @@ namespace ALTADOR
             }
             catch (Exception)
             {
-                viResults = new int[0];
+                throw;
             }
             finally
             {

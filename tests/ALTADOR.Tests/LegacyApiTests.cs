@@ -145,6 +145,10 @@ namespace ALTADOR.Tests
             Assert.Equal(new[] {
                 "1 Bonnet Type A / 3 WC9 Chrome-Moly / 1", "1 Bonnet Type A / 6 Graphite / 1",
                 "2 Bonnet Type B / 3 WC9 Chrome-Moly / 1", "2 Bonnet Type B / 6 Graphite / 1" }, rows);
+            // A choice already made stays, even where the options at the temperature no longer list it.
+            config = Host.Example();
+            config.dMaxTempF = 1200;
+            Assert.Single(Host.Rows(_altador.GetActuatorSizingData(config)));
         }
 
         [Fact]
@@ -160,6 +164,8 @@ namespace ALTADOR.Tests
             // No valid 30000 rotary in the first required table: the later required table must not refill the result.
             config.iValveTypeID = 2;
             Assert.Empty(_altador.GetVFDataValSpeQ("ValveSeries", config, Host.ConnectionString, ref ids));
+            // A database that cannot be opened is an error, not a configuration that is not ValvFast.
+            Assert.Throws<OleDbException>(() => _altador.GetVFDataValSpeQ("ValveSeries", config, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=none.sql", ref ids));
         }
 
         [Fact]
