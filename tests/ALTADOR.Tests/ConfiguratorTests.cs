@@ -34,6 +34,10 @@ namespace ALTADOR.Tests
             valve[AttributeIds.ValveBodyMatl].UpdateOptions();
             MaterialOption[] materials = valve.ValveBodyMatl().GetOptions();
             Assert.Equal("Inconel 718", Assert.Single(materials).Value.Name);
+
+            // A row that cannot be read fails the update, rather than leaving its option out.
+            valve = new Valve(OleDbFactory.Instance, Host.ConnectionStringWith("UPDATE OPTS SET ID = NULL WHERE LIST = 'ValveType' AND ID = 9;"));
+            Assert.Throws<InvalidCastException>(() => valve[AttributeIds.ValveType].UpdateOptions());
         }
 
         [Fact]
@@ -101,6 +105,11 @@ namespace ALTADOR.Tests
             guidedSell.iPipeSizeOp = 2;
             guidedSell.MinReqdRating = 300;
             Assert.Equal(2, guidedSell.GetSolutions().Length);
+
+            // A solution that cannot be read fails the search, rather than being left out.
+            guidedSell = new GuidedSell(OleDbFactory.Instance, Host.ConnectionStringWith("UPDATE GS_SOLUTIONS SET SIZE2 = NULL WHERE RATING_ID = 2;"));
+            guidedSell.MinReqdCv = 30;
+            Assert.Throws<InvalidCastException>(() => guidedSell.GetSolutions());
         }
     }
 }

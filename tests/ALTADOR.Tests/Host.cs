@@ -19,6 +19,14 @@ namespace ALTADOR.Tests
             DbProviderFactories.RegisterFactory("System.Data.OleDb", OleDbFactory.Instance);
         }
 
+        // The shipped database, changed by the given SQL, in a script of its own.
+        public static string ConnectionStringWith(string sql)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".sql");
+            File.WriteAllText(path, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Data", "ALTADOR.sql")) + sql);
+            return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path;
+        }
+
         // A configuration with every choice made (ID 1), English, from 70 to 300 degF.
         public static Configuration Example()
         {

@@ -422,7 +422,8 @@ namespace ALTADOR.ALTADOR2.Configuration
                     catch (Exception e)
                     {
                         Console.WriteLine("Unable to construct object\n" + e.Message + e.StackTrace);
-                        continue;
+                        reader.Close();
+                        throw;
                     }
                 }
                 reader.Close();

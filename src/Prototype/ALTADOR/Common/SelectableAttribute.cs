@@ -96,6 +96,8 @@ namespace ALTADOR.ALTADOR2.Configuration
                     {
                         Console.WriteLine("Unable to wrap object.");
                         Console.WriteLine(e.Message + e.StackTrace);
+                        rdr.Close();
+                        throw;
                     }
                 }
                 rdr.Close();
@@ -181,6 +183,8 @@ namespace ALTADOR.ALTADOR2.Configuration
                     {
                         Console.WriteLine("Unable to wrap object.");
                         Console.WriteLine(e.Message + e.StackTrace);
+                        rdr.Close();
+                        throw;
                     }
                 }
                 rdr.Close();
