@@ -2969,10 +2969,6 @@ namespace ALTADOR
                     dt.Dispose();
                 }
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 if(dataConn != null)

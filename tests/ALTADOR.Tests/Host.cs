@@ -11,7 +11,8 @@ namespace ALTADOR.Tests
     // The host's part: the OLE DB provider registered before any class asks for it, and the shipped database.
     static class Host
     {
-        public static readonly string ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(AppContext.BaseDirectory, "Data", "ALTADOR.sql");
+        private static readonly string Database = Path.Combine(AppContext.BaseDirectory, "Data", "ALTADOR.sql");
+        public static readonly string ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Database;
 
         [ModuleInitializer]
         internal static void RegisterProvider()
@@ -23,7 +24,7 @@ namespace ALTADOR.Tests
         public static string ConnectionStringWith(string sql)
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".sql");
-            File.WriteAllText(path, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Data", "ALTADOR.sql")) + sql);
+            File.WriteAllText(path, File.ReadAllText(Database) + sql);
             return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path;
         }
 
